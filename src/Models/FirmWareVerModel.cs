@@ -1,6 +1,5 @@
 using BindingLibrary;
 using LightbarSetting.Common;
-using LightbarSetting.Utilities;
 using System.Collections.ObjectModel;
 using System.Linq;
 using static LightbarSetting.Common.SelectedBuild;

@@ -4,7 +4,6 @@ namespace LightbarSetting.Models
     using System;
     using System.Collections.ObjectModel;
     using System.Linq;
-    using static LightbarSetting.Models.PublicVars;
 
     /// <summary>
     /// Holds the wire layouts for both harness types. GetWires hands out these same collection

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using BindingLibrary;
-using ExtensionMethods;
 using log4net;
 using LightbarSetting.Common;
 using LightbarSetting.Controls;
@@ -13,9 +12,6 @@ using LightbarSetting.RS232;
 using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
-using DeviceRunningState = LightbarSetting.Common.DeviceRunningState;
-using RuleRecord = LightbarSetting.Models.RuleRecord;
-using WorkStateModel = LightbarSetting.Models.WorkStateModel;
 using System.Windows.Input;
 
 namespace LightbarSetting.ViewModels
@@ -346,9 +342,9 @@ namespace LightbarSetting.ViewModels
                 FirstOrDefault();
             if (selImg != null)
             {
-                // A DOMESTIC cable shows the left exit marker, and every other cable shows the
+                // A left cable shows the left exit marker, and every other cable shows the
                 // right one.
-                if (selImg.Cable == DefaultCable.cable.DOMESTIC) { LeftCableEixtVis = System.Windows.Visibility.Visible; RightCableEixtVis = System.Windows.Visibility.Hidden; }
+                if (selImg.Cable == DefaultCable.cable.TheLeft) { LeftCableEixtVis = System.Windows.Visibility.Visible; RightCableEixtVis = System.Windows.Visibility.Hidden; }
                 else { LeftCableEixtVis = System.Windows.Visibility.Hidden; RightCableEixtVis = System.Windows.Visibility.Visible; }
                 CableExitMargin = selImg.ImageLocation;
                 ExitCable = Cable;
@@ -359,7 +355,7 @@ namespace LightbarSetting.ViewModels
                FirstOrDefault();
             if (selImg2 != null)
             {
-                if (selImg2.Cable == DefaultCable.cable.DOMESTIC) { LeftCableEixtVis2 = System.Windows.Visibility.Visible; RightCableEixtVis2 = System.Windows.Visibility.Hidden; }
+                if (selImg2.Cable == DefaultCable.cable.TheLeft) { LeftCableEixtVis2 = System.Windows.Visibility.Visible; RightCableEixtVis2 = System.Windows.Visibility.Hidden; }
                 else { LeftCableEixtVis2 = System.Windows.Visibility.Hidden; RightCableEixtVis2 = System.Windows.Visibility.Visible; }
                 CableExitMargin2 = selImg2.ImageLocation;
             }
@@ -559,7 +555,7 @@ namespace LightbarSetting.ViewModels
                 Where(x => x.ImageLocation
                 == CableExitMargin).
                 Select(x => x.Cable).
-                FirstOrDefault() == DefaultCable.cable.DOMESTIC ? "L" : "R";
+                FirstOrDefault() == DefaultCable.cable.TheLeft ? "L" : "R";
             strCableExit += "?" + RecordTemplate.ToString();
             arrPTNCode[12] = strCableExit;
 

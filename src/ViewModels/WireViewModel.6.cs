@@ -2,9 +2,7 @@ using BindingLibrary;
 using log4net;
 using LightbarSetting.Controls;
 using LightbarSetting.Models;
-using LightbarSetting.Models.DefaultCable;
-using LightbarSetting.Resources;
-using LightbarSetting.UC;
+using static LightbarSetting.Models.DefaultCable;
 using LightbarSetting.Views;
 using System;
 using System.Collections.Generic;
@@ -252,7 +250,7 @@ namespace LightbarSetting.ViewModels
 
             //L サイド
             //R サイド
-            string cableExit = cableExitMod.GetDefaultCableExitData().Where(x => x.ImageLocation == this.CableExitMargin).Select(x => x.Cable).FirstOrDefault() == cable.Left ? "L" : "R";
+            string cableExit = cableExitMod.GetDefaultCableExitData().Where(x => x.ImageLocation == this.CableExitMargin).Select(x => x.Cable).FirstOrDefault() == cable.TheLeft ? "L" : "R";
             string seriesKeyModel = string.Empty;
             switch (seriesKey)
             {

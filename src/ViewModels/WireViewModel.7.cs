@@ -1,7 +1,5 @@
 using BindingLibrary;
-using LightbarSetting.Commands;
 using LightbarSetting.Controls;
-using LightbarSetting.UC;
 using Microsoft.Office.Interop.Word;
 using System;
 using System.IO;

@@ -1,0 +1,9 @@
+namespace LightbarSetting.Models
+{
+    public enum TADirection
+    {
+        TrafficRight,
+        TrafficLeft,
+        TrafficCenter,
+    }
+}
