@@ -1,12 +1,13 @@
 namespace LightbarSetting.Models
 {
     /// <summary>
-    /// Traffic advisor arrow; 0 and below mean no arrow.
+    /// Traffic advisor arrow; 0 and below mean no arrow. Center (2) has no Solid Chaser on 42 and
+    /// 48 lengths.
     /// </summary>
     public enum TAArrow
     {
         Left = 1,
-        Right = 2,
-        Center = 3,
+        Center = 2,
+        Right = 3,
     }
 }
