@@ -4,6 +4,7 @@ using System.Collections;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 
 namespace LightbarSetting.Controls
 {
@@ -22,6 +23,17 @@ namespace LightbarSetting.Controls
             ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(Object), typeof(CheckListView), new PropertyMetadata(null));
 
             DefaultStyleKeyProperty.OverrideMetadata(typeof(CheckListView), new FrameworkPropertyMetadata(typeof(CheckListView)));
+            // The template's boxes (Themes/Generic.xaml) are clicked: the select-all box ticks or
+            // clears every item, any other box updates the select-all state.
+            EventManager.RegisterClassHandler(typeof(CheckListView), ButtonBase.ClickEvent, new RoutedEventHandler(OnBoxClick));
+        }
+        private static void OnBoxClick(object sender, RoutedEventArgs e)
+        {
+            CheckListView view = (CheckListView)sender;
+            if (((FrameworkElement)e.OriginalSource).Name == "PART_SelectAll")
+                view.CheckAllItems();
+            else
+                view.UpdateSelectAllState();
         }
         public Boolean? IsSelectAllChecked
         {

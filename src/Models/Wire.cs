@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 
 using BindingLibrary;
+using LightbarSetting.Interfaces;
 
 namespace LightbarSetting.Models
 {
@@ -9,7 +10,7 @@ namespace LightbarSetting.Models
     /// One input wire with its per-head actions, dim groups and input sets; all setters raise
     /// change notification.
     /// </summary>
-    public class Wire : NotifyPropertyBase
+    public class Wire : NotifyPropertyBase, ICheckItem
     {
         #region Fields
         private string _WireID;
@@ -52,6 +53,7 @@ namespace LightbarSetting.Models
         private double _WireTAScore_L017;
         private string _WirePulsePattern_L017;
         private int _sort;
+        private bool _IsSelected_Output;
         #endregion
         #region Properties
         public string WireID
@@ -203,6 +205,15 @@ namespace LightbarSetting.Models
             {
                 this.SetProperty(ref this._sort, value, "Sort");
             }
+        }
+
+        /// <summary>
+        /// Ticked in the Output 1 list.
+        /// </summary>
+        public bool IsSelected_Output
+        {
+            get { return this._IsSelected_Output; }
+            set { SetProperty(ref this._IsSelected_Output, value, "IsSelected_Output"); }
         }
         #endregion
 
