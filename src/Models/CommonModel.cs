@@ -1,4 +1,5 @@
 using LightbarSetting.Common;
+using LightbarSetting.Common.FileProcess;
 using static LightbarSetting.Common.SelectedBuild;
 
 namespace LightbarSetting.Models
@@ -20,5 +21,16 @@ namespace LightbarSetting.Models
         /// </summary>
         public static Company CustomVer;
         public static ReleaseVersion ReleaseVer;
+
+        /// <summary>
+        /// Reads [Common] CustomVer and ReleaseVer; a missing or unreadable value reads as 0.
+        /// </summary>
+        internal static void ReadConfig(FileControls fileControl, string iniPath)
+        {
+            int.TryParse(fileControl.piniFile_Read(iniPath, "Common", "CustomVer", "0"), out int customVer);
+            int.TryParse(fileControl.piniFile_Read(iniPath, "Common", "ReleaseVer", "0"), out int releaseVer);
+            CustomVer = (Company)customVer;
+            ReleaseVer = (ReleaseVersion)releaseVer;
+        }
     }
 }
