@@ -12,7 +12,7 @@ namespace LightbarSetting.Common.FileProcess
         /// <summary>
         /// Error log in the program's folder.
         /// </summary>
-        public static readonly string ErrorLogPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ErrorLog.txt");
+        private static readonly string ErrorLogPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ErrorLog.txt");
 
         /// <summary>
         /// Parsed ini files by path: section, then key, then value.
