@@ -1,6 +1,6 @@
 // Stand-in for the light bar preview renderer (a native engine outside this project). It draws
-// nothing: it keeps the configuration, wires and head patterns the wire screen hands it, so the
-// preview calls run and what they sent can be read back.
+// nothing: it keeps, privately, the configuration, wires and head patterns the wire screen hands
+// it, so the preview calls run; nothing reads that state back.
 using System.Collections.Generic;
 
 namespace LightbarSetting.Preview
@@ -10,22 +10,22 @@ namespace LightbarSetting.Preview
         /// <summary>
         /// Head count of the previewed bar.
         /// </summary>
-        public static int LightCount { get; private set; }
+        private static int LightCount { get; set; }
 
         /// <summary>
         /// Per wire slot: TA pattern, bar pattern, priority, TA count, dim, trigger.
         /// </summary>
-        public static Dictionary<int, int[]> Wires { get; } = new Dictionary<int, int[]>();
+        private static Dictionary<int, int[]> Wires { get; } = new Dictionary<int, int[]>();
 
         /// <summary>
         /// The virtual wire's X and Y slots (1-based, 0 when not set).
         /// </summary>
-        public static int[] VirtualWire { get; private set; } = new int[2];
+        private static int[] VirtualWire { get; set; } = new int[2];
 
         /// <summary>
         /// Per wire slot and head index: status, flash pattern, phase, delay, TA data, colour.
         /// </summary>
-        public static Dictionary<(int Wire, int Index), int[]> Heads { get; } = new Dictionary<(int, int), int[]>();
+        private static Dictionary<(int Wire, int Index), int[]> Heads { get; } = new Dictionary<(int, int), int[]>();
 
         public static void SetConfig(int lightCount)
         {

@@ -146,6 +146,6 @@ namespace Microsoft.Office.Interop.Word
 
     public class InlineShape
     {
-        public string FileName { get; set; }
+        internal string FileName { get; set; }
     }
 }
