@@ -27,6 +27,19 @@ namespace LightbarSetting
             // is not, so it gets a list of the same wires.
             lvOutput1.ItemsSource = new List<ICheckItem>(vm.Wire);
             vm.PropertyChanged += (s, e) => { if (e.PropertyName == "Wire") lvOutput1.ItemsSource = new List<ICheckItem>(vm.Wire); };
+            // The arrow radios and the sensor box follow the view model.
+            ShowTAArrowAndSensor();
+            vm.PropertyChanged += (s, e) => { if (e.PropertyName == "TAArrow" || e.PropertyName == "SelectedAmbientLight") ShowTAArrowAndSensor(); };
+        }
+
+        /// <summary>
+        /// No arrow is ticked while TAArrow is 0 or below; the sensor is off while no ambient light
+        /// is selected.
+        /// </summary>
+        private void ShowTAArrowAndSensor()
+        {
+            foreach (RadioButton rdo in new[] { rdoTALeft, rdoTACenter, rdoTARight }) rdo.IsChecked = (int)(TAArrow)rdo.Tag == vm.TAArrow;
+            chkSensor.IsChecked = vm.SelectedAmbientLight != null;
         }
 
         #region Window
@@ -114,6 +127,12 @@ namespace LightbarSetting
             vm.VLWireSelectedChanged.Execute(null);
         }
 
+        private void chkSensor_Click(object sender, RoutedEventArgs e)
+        {
+            // Off is no ambient light, which the PTN code and the export read as sensor disabled.
+            vm.SelectedAmbientLight = chkSensor.IsChecked == true ? vm.AmbientLightData[0] : null;
+        }
+
         private void lvOutput1_Click(object sender, RoutedEventArgs e)
         {
             // CheckListView has already updated the boxes; Output 1 holds the ticked wires.
@@ -122,11 +141,19 @@ namespace LightbarSetting
         }
         #endregion
 
-        #region Overview
+        #region Precedence, overview
+        private void WireMove_Click(object sender, RoutedEventArgs e)
+        {
+            (sender == btnWireUp ? vm.WireMoveUp : vm.WireMoveDown).Execute(null);
+            // The move drops the wire from the Overview list's selection, not from
+            // OverviewSelectedWires; the list shows what OverviewSelectedWires holds.
+            foreach (Wire w in vm.OverviewSelectedWires.ToList()) if (!lstOverview.SelectedItems.Contains(w)) lstOverview.SelectedItems.Add(w);
+        }
+
         private void lstOverview_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             foreach (Wire w in e.RemovedItems) vm.OverviewSelectedWires.Remove(w);
-            foreach (Wire w in e.AddedItems) vm.OverviewSelectedWires.Add(w);
+            foreach (Wire w in e.AddedItems) if (!vm.OverviewSelectedWires.Contains(w)) vm.OverviewSelectedWires.Add(w);
             vm.OverviewWireSelectionChanged.Execute(cvOverview);
             RefreshOverview();
         }

@@ -6,6 +6,7 @@ namespace LightbarSetting.Models
     /// </summary>
     public enum TAArrow
     {
+        None = 0,
         Left = 1,
         Center = 2,
         Right = 3,

@@ -437,9 +437,8 @@ namespace LightbarSetting.ViewModels
                         if (SelectedGroup == null) SelectedGroup = Groups[0];
 
                         // One LightheadActionSet instance is reused for every head, with only
-                        // LHObjName changed each time. This is correct only if
-                        // SetLightheadActionSetData copies the values rather than storing the
-                        // reference.
+                        // LHObjName changed each time; SetLightheadActionSetData adds a copy
+                        // rather than the reference.
                         LightheadActionSet LHActSet = new LightheadActionSet();
 
                         LHActSet.LHFlash = LHFlashOriginalData.FirstOrDefault(o => o.FlashID.Equals(SelectedLHFlash.FlashID));

@@ -1,5 +1,6 @@
 using BindingLibrary;
 using LightbarSetting.Controls;
+using LightbarSetting.Common;
 using LightbarSetting.Models;
 using log4net;
 using System;
@@ -80,7 +81,7 @@ namespace LightbarSetting.ViewModels
                         LightheadActionSet ActionSet = new LightheadActionSet();
                         ActionSet.LHObjName = string.Empty;
                         // One action set is built here and reused for every head. Only LHObjName
-                        // is changed before each store.
+                        // is changed before each store; SetLightheadActionSetData adds a copy.
                         ActionSet.LHFlash = TAFlashData.Where(o => o.FlashEngName.Equals(SelectedTAFlash) && o.TAArrow.Equals((TAArrow)TAArrow)).FirstOrDefault();
                         ActionSet.ActionAbbr = ActionSet.LHFlash.FlashAbbrName;
                         ActionSet.ActionType = ActionSet.LHFlash.FlashType.ToString();
@@ -370,7 +371,7 @@ namespace LightbarSetting.ViewModels
         {
             if (Wire[IdxWire].LightheadActionSetData == null)
             {
-                Wire[IdxWire].LightheadActionSetData.Add(ActionSet);
+                Wire[IdxWire].LightheadActionSetData.Add(ActionSet.DeepClone());
             }
             else
             {
@@ -378,7 +379,7 @@ namespace LightbarSetting.ViewModels
                 int IdxActionSet = Wire[IdxWire].LightheadActionSetData.IndexOf(Wire[IdxWire].LightheadActionSetData.Where(X => X.LHObjName == ActionSet.LHObjName).FirstOrDefault());
                 if (IdxActionSet == -1) //if null, add selected lighthead action set
                 {
-                    Wire[IdxWire].LightheadActionSetData.Add(ActionSet);
+                    Wire[IdxWire].LightheadActionSetData.Add(ActionSet.DeepClone());
                 }
                 else //Update exsited lighthead action set
                 {
@@ -544,9 +545,9 @@ namespace LightbarSetting.ViewModels
 
                         case "TA":
                             strActionType = Wire[pIWire].LightheadActionSetData[IActionSet].LHFlash.FlashType.ToString();
-                            // The TA line names the arrow from the TAArrow enum stored on the
-                            // entry, followed by the pattern name.
-                            strActionType = strActionType + ": " + Enum.GetName(typeof(TAArrow), Wire[pIWire].LightheadActionSetData[IActionSet].TAArrow) + ": ";
+                            // The TA line names the arrow of the entry's TA flash, followed by
+                            // the pattern name.
+                            strActionType = strActionType + ": " + Enum.GetName(typeof(TAArrow), Wire[pIWire].LightheadActionSetData[IActionSet].LHFlash.TAArrow) + ": ";
                             strActionType += Wire[pIWire].LightheadActionSetData[IActionSet].LHFlash.FlashEngName;
                             break;
 

@@ -32,10 +32,11 @@ namespace LightbarSetting.ViewModels
                 foreach (var lbl in pcnvOv.Children.OfType<Label>())
                 {
                     // Only labels whose name is longer than "lblOVLight" and starts with it are
-                    // cleared. Their Tag is left as it is.
+                    // cleared, Content and Tag.
                     if (lbl.Name.Length > 10 && lbl.Name.Substring(0, 10) == "lblOVLight")
                     {
                         lbl.Content = "";
+                        lbl.Tag = null;
                     }
                 }
                 string vrWire = "W17";
@@ -158,7 +159,10 @@ namespace LightbarSetting.ViewModels
             {
                 log.Error("DisplayOverviewLightbarAction " + e.ToString());
             }
-            CodeTriggered = false;
+            finally
+            {
+                CodeTriggered = false;
+            }
         }
         #endregion
 

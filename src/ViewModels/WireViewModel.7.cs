@@ -368,10 +368,10 @@ namespace LightbarSetting.ViewModels
                                         AddText(doc, $" ▪ {w.WireColor}{w.WireName}", "Arial", 12, false, false, false, 0, 14);
                                         if (rdoExpend.IsChecked.Value)
                                         {
-                                            // The wire with WireID "PS" gets only its heading
-                                            // line, with no action list, even when the expanded
-                                            // view is chosen.
-                                            if (!w.WireID.Equals("PS"))
+                                            // The wire with WireID "PS", and a wire with no head
+                                            // set, get only their heading line, with no action
+                                            // list, even when the expanded view is chosen.
+                                            if (!w.WireID.Equals("PS") && w.LightheadActionSetData.Count > 0)
                                             {
                                                 string ss = "";
                                                 foreach (var wp in w.LightheadActionSetData)
@@ -408,9 +408,6 @@ namespace LightbarSetting.ViewModels
 
                                                     ss += $"  ․{actName}：{actValue}\n";
                                                 }
-                                                // This needs at least one entry in
-                                                // LightheadActionSetData. With none, ss is empty and
-                                                // Substring throws.
                                                 ss = ss.Substring(0, ss.Length - 1);
                                                 AddText(doc, $"{ss}", "Arial", 10, false, false, false, 0, 12);
                                             }

@@ -54,14 +54,13 @@ namespace LightbarSetting.ViewModels
         public void ReloadWire()
         {
             // Three lists are built from the same series and template. Wire is the precedence
-            // list, ordered by ID. CbWire is the configuration combo, which leaves out "Light
+            // list, ordered by WireSeq. CbWire is the configuration combo, which leaves out "Light
             // Sensor" and is ordered by Sort. VLWire is the source for the X/Y pickers.
             Wire = wm.GetWires(SelSeries.SeriesKey, RecordTemplate);
             CbWire = new ObservableCollection<Wire>(wm.GetWires(SelSeries.SeriesKey, RecordTemplate).Where(o => o.WireName.Equals("Light Sensor") == false).OrderBy(x => x.Sort));
             VLWire = wm.GetWires(SelSeries.SeriesKey, RecordTemplate);
-            // The sort uses ID length first, then the ID text, so the order is natural: W2 comes
-            // before W10. A plain string sort would put W10 first.
-            Wire = new ObservableCollection<Wire>(Wire.OrderBy(x => x.WireID.Length).ThenBy(x => x.WireID));
+            // WireMoveUp and WireMoveDown keep WireSeq equal to the list position plus 1.
+            Wire = new ObservableCollection<Wire>(Wire.OrderBy(x => x.WireSeq));
             foreach (Wire w in Wire) {
                 w.DimGroupData = DimGroups;
             }
@@ -372,8 +371,8 @@ namespace LightbarSetting.ViewModels
         }
         
         /// <summary>
-        /// Maps a wire number to the slot number used in VWData. For LR1_FIT and LRDN_FIT, wires
-        /// 1..8 are mirrored: 1 becomes 8, 3 becomes 6, 8 becomes 1. Higher numbers pass through.
+        /// Maps a wire number to the slot number used in VWData. For LR1_FIT, LRDN_FIT, LRDN and
+        /// Undefined (as SetPreViewData mirrors them), wires 1..8 are mirrored: 1 becomes 8, 3 becomes 6, 8 becomes 1. Higher numbers pass through.
         /// The mapping is its own inverse, so ReLoadVWData can use the same call to turn a stored
         /// slot back into a wire number. LRDN_FIT_PLUS keeps the number. Any other series returns
         /// 0, and an exception returns -1.
@@ -387,6 +386,8 @@ namespace LightbarSetting.ViewModels
                 {
                     case SeriesKey.LR1_FIT:
                     case SeriesKey.LRDN_FIT:
+                    case SeriesKey.Undefined:
+                    case SeriesKey.LRDN:
                         {
                             if (original <= 8)
                                 result = 9 - original;

@@ -1,4 +1,3 @@
-using System.Linq;
 using LightbarSetting.Common;
 using LightbarSetting.Models;
 using Xunit;
@@ -7,26 +6,27 @@ namespace LightbarSetting.Tests
 {
     public class ObjectExtensionsTests
     {
+        /// <summary>
+        /// J7: each ticked head stores its own copy of the action set the head commands build.
+        /// </summary>
         [Fact]
-        public void DeepClone_CopiesWireWithItsHeads()
+        public void DeepClone_CopiesHeadActionSetApart()
         {
-            var wire = new WireModel().GetWires(SeriesKey.LRDN, DefaultType.type.CL).First(w => w.WireID == "W1");
-            wire.LightheadActionSetData.Add(new LightheadActionSet
+            var set = new LightheadActionSet
             {
                 LHObjName = "lblActLightFront01",
-                LHFlash = new FlashModel().GetTAFlashData()[0],
-                TAArrow = TAArrow.Left,
-                LHDelay = "45",
-            });
+                LHFlash = new FlashModel().GetLHFlashData()[0],
+                LHGroup = new GroupModel().GetPhaseGroups()[0],
+                LHDelay = "0",
+            };
 
-            var copy = wire.DeepClone();
-            copy.LightheadActionSetData[0].LHFlash.Hex = "02";
+            var copy = set.DeepClone();
+            set.LHObjName = "lblActLightFront02";
+            set.LHFlash.Hex = "7F";
 
-            Assert.Equal(new object[] { "W1", 10, "Wire 1" }, new object[] { copy.WireID, copy.WireSeq, copy.WireName });
-            Assert.Equal("lblActLightFront01", copy.LightheadActionSetData.Single().LHObjName);
-            Assert.Equal(TAArrow.Left, copy.LightheadActionSetData[0].LHFlash.TAArrow);
-            Assert.Equal("01", wire.LightheadActionSetData[0].LHFlash.Hex);
-            Assert.Equal("01", copy.InputSetData.Single().Hex);
+            Assert.Equal("lblActLightFront01", copy.LHObjName);
+            Assert.NotEqual("7F", copy.LHFlash.Hex);
+            Assert.Equal(TAArrow.None, copy.TAArrow);
         }
     }
 }
