@@ -372,7 +372,8 @@ namespace LightbarSetting.ViewModels
         
         /// <summary>
         /// Maps a wire number to the slot number used in VWData. For LR1_FIT, LRDN_FIT, LRDN and
-        /// Undefined (as SetPreViewData mirrors them), wires 1..8 are mirrored: 1 becomes 8, 3 becomes 6, 8 becomes 1. Higher numbers pass through.
+        /// Undefined (as SetPreViewData mirrors them), wires 1..8 are mirrored: 1 becomes 8, 3
+        /// becomes 6, 8 becomes 1. Higher numbers pass through.
         /// The mapping is its own inverse, so ReLoadVWData can use the same call to turn a stored
         /// slot back into a wire number. LRDN_FIT_PLUS keeps the number. Any other series returns
         /// 0, and an exception returns -1.
