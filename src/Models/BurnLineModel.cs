@@ -9,11 +9,16 @@ namespace LightbarSetting.Models
     /// <summary>
     /// The text lines the bar stores, one per wire (README.md "Bar line protocol"):
     /// "WireID Priority Dim Trigger BarPattern TAPattern TANum Head=Status,Pattern,Group,Delay,TA,Color ..."
-    /// with every number in hex, built from FlashToEEPRomModel; and the way back from the lines to
-    /// the wires' settings.
+    /// with every number in hex, built from FlashToEEPRomModel, then one settings line; and the
+    /// way back from the lines to the wires' settings.
     /// </summary>
     public class BurnLineModel
     {
+        /// <summary>
+        /// First field of the settings line.
+        /// </summary>
+        public const string SettingsTag = "SET";
+
         private FlashModel _FM;
         private IList<Group> _Groups;
         private IList<ColorPlayOrder> _ColorPlayOrderData;
@@ -48,13 +53,36 @@ namespace LightbarSetting.Models
         }
 
         /// <summary>
-        /// Applies the lines to the wires with the same WireID: the lines' order becomes the order
-        /// of wires, then priority, dim value, input set and each head's action, group, delay and
-        /// colour order. Heads that the line does not hold are removed from the wire.
+        /// The settings line, every value in hex: "SET", the five dim groups' values, the virtual
+        /// wire (IsEnable, WireX, WireY; 00 for one not picked), the light sensor (LensHex and
+        /// level Hex; 00 00 when off), the sensor delay, Output 2 (00 when none is chosen), then the
+        /// IDs of the Output 1 wires.
         /// </summary>
-        public void ApplyLines(ObservableCollection<Wire> wires, IList<string> lines)
+        public static string GetSettingsLine(IEnumerable<DimGroup> dimGroups, VirtualWire vw, string sensorLens, string sensorLevel, Delay delay, Output2 output2, IEnumerable<Wire> output1)
         {
-            for (int i = 0; i < lines.Count; i++)
+            List<string> fields = new List<string> { SettingsTag };
+            fields.AddRange(dimGroups.Select(o => o.SelDimValue.Hex));
+            fields.AddRange(new[] { vw.IsEnable ?? "00", vw.WireX ?? "00", vw.WireY ?? "00", sensorLens, sensorLevel, delay.Hex, output2 == null ? "00" : output2.Hex });
+            fields.AddRange(output1.Select(o => o.WireID));
+            return string.Join(" ", fields);
+        }
+
+        /// <summary>
+        /// Applies the lines, the settings line last: first its dim group values, then to the wires
+        /// with the same WireID: the lines' order becomes the order of wires, then priority, dim
+        /// group, input set and each head's action, group, delay and colour order. Heads that the
+        /// line does not hold are removed from the wire. Returns the settings line's fields.
+        /// </summary>
+        public string[] ApplyLines(ObservableCollection<Wire> wires, IList<DimGroup> dimGroups, IList<string> lines)
+        {
+            string[] settings = lines.Last().Split(' ');
+            if (settings[0] != SettingsTag)
+                throw new InvalidDataException("No settings line");
+            for (int g = 0; g < dimGroups.Count; g++)
+            {
+                dimGroups[g].SelDimValue = dimGroups[g].DimValueItems.FirstOrDefault(o => Int(o.Hex) == Int(settings[1 + g]));
+            }
+            for (int i = 0; i < lines.Count - 1; i++)
             {
                 string[] fields = lines[i].Split(' ');
                 Wire w = wires.FirstOrDefault(o => o.WireID == fields[0]);
@@ -89,18 +117,41 @@ namespace LightbarSetting.Models
                     w.LightheadActionSetData.Remove(old);
                 }
             }
+            return settings;
         }
 
         /// <summary>
-        /// The dim group that already holds this value, else the wire's own group set to it.
+        /// The virtual wire of the settings line; a wire stored as 00 is not picked.
+        /// </summary>
+        public static VirtualWire GetVirtualWire(string[] settings)
+        {
+            return new VirtualWire { IsEnable = settings[6], WireX = settings[7] == "00" ? null : settings[7], WireY = settings[8] == "00" ? null : settings[8] };
+        }
+
+        /// <summary>
+        /// Ticks the Output 1 wires that the settings line names and clears the others; output1
+        /// then holds the ticked wires.
+        /// </summary>
+        public static void ApplyOutput1(IEnumerable<Wire> wires, ObservableCollection<Wire> output1, string[] settings)
+        {
+            output1.Clear();
+            foreach (Wire w in wires)
+            {
+                w.IsSelected_Output = settings.Skip(13).Contains(w.WireID);
+                if (w.IsSelected_Output)
+                    output1.Add(w);
+            }
+        }
+
+        /// <summary>
+        /// The wire goes on the dim group that holds its value; a wire's value is never written
+        /// into a group.
         /// </summary>
         private static void ApplyDim(Wire w, int dim)
         {
             DimGroup group = w.DimGroupData == null ? null : w.DimGroupData.FirstOrDefault(o => o.SelDimValue != null && Int(o.SelDimValue.Hex) == dim);
             if (group != null)
                 w.DimGroupSet = group;
-            else if (w.DimGroupSet != null && w.DimGroupSet.DimValueItems != null)
-                w.DimGroupSet.SelDimValue = w.DimGroupSet.DimValueItems.FirstOrDefault(o => Int(o.Hex) == dim);
         }
 
         /// <summary>

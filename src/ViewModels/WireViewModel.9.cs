@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using BindingLibrary;
@@ -13,7 +14,8 @@ namespace LightbarSetting.ViewModels
     {
         #region Burn Import Firmware
         /// <summary>
-        /// Writes one line per wire to the bar while BurnProgressBar shows the progress.
+        /// Writes one line per wire, then the settings line, to the bar while BurnProgressBar
+        /// shows the progress.
         /// </summary>
         public ICommand BurnCmd
         {
@@ -24,6 +26,8 @@ namespace LightbarSetting.ViewModels
                     try
                     {
                         List<string> lines = BurnLineModel.GetLines(Wire);
+                        lines.Add(BurnLineModel.GetSettingsLine(DimGroups, VWData, SelectedAmbientLight?.LensHex ?? "00", SelectedAmbientLight?.Hex ?? "00",
+                            SelectedDelay, SelectedOutput2, Output1SelectedWires.Distinct()));
                         vmBurn vm = new vmBurn();
                         Task.Run(() => vm.Burn(serialPort, lines));
                         new BurnProgressBar(vm).ShowDialog();
@@ -37,7 +41,8 @@ namespace LightbarSetting.ViewModels
         }
 
         /// <summary>
-        /// Reads the bar's lines in the Import window, then applies them to the wires.
+        /// Reads the bar's lines in the Import window, then applies them: dim groups and wires,
+        /// virtual wire, light sensor, sensor delay, Output 2 and Output 1.
         /// </summary>
         public ICommand ImportCmd
         {
@@ -50,7 +55,14 @@ namespace LightbarSetting.ViewModels
                         var w = new Import(0);
                         w.ShowDialog();
                         if (w.HexData == null || w.HexData.Count == 0) return;
-                        new BurnLineModel(FM, Groups, ColorPlayOrderData).ApplyLines(Wire, w.HexData);
+                        string[] settings = new BurnLineModel(FM, Groups, ColorPlayOrderData).ApplyLines(Wire, DimGroups, w.HexData);
+                        VWData = BurnLineModel.GetVirtualWire(settings);
+                        // With no virtual wire, ReLoadVWData would pick the wire of slot 0.
+                        if (VWData.IsEnable == "01") ReLoadVWData();
+                        SelectedAmbientLight = AmbientLightData.FirstOrDefault(o => o.LensHex == settings[9] && o.Hex == settings[10]);
+                        SelectedDelay = DelayData.FirstOrDefault(o => o.Hex == settings[11]);
+                        SelectedOutput2 = Output2Data.FirstOrDefault(o => o.Hex == settings[12]);
+                        BurnLineModel.ApplyOutput1(Wire, Output1SelectedWires, settings);
                         CheckDuplicateDimValue();
                         if (cv_Step3 != null) RefreshActionLbl(cv_Step3);
                     }

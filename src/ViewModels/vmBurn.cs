@@ -47,7 +47,7 @@ namespace LightbarSetting.ViewModels
             try
             {
                 serialPort.WriteLines(lines, n => ProgressValue = n * 100 / lines.Count);
-                AddMessage("Burn done: " + lines.Count + " wires.");
+                AddMessage("Burn done: " + lines.Count + " lines.");
             }
             catch (Exception e)
             {

@@ -28,7 +28,7 @@ namespace LightbarSetting.ViewModels
         }
 
         /// <summary>
-        /// The bar's lines, one per wire; empty when the read failed.
+        /// The bar's lines, one per wire and the settings line; empty when the read failed.
         /// </summary>
         public List<string> HexData { get; private set; }
 
@@ -55,7 +55,7 @@ namespace LightbarSetting.ViewModels
             {
                 HexData = serialPort.ReadLines();
                 ProgressValue = 100;
-                ResultMsg = "Import done: " + HexData.Count + " wires.";
+                ResultMsg = "Import done: " + HexData.Count + " lines.";
             }
             catch (Exception e)
             {

@@ -42,7 +42,7 @@ namespace LightbarSetting.Tests
         }
 
         /// <summary>
-        /// Wires as the wire screen holds them: ordered by ID, each on the first dim group and input
+        /// Wires as the wire screen holds them: in precedence (WireSeq) order, each on the first dim group and input
         /// set, the dim groups on their default values.
         /// </summary>
         private static ObservableCollection<Wire> Wires()
@@ -54,7 +54,7 @@ namespace LightbarSetting.Tests
                 dims[i].DimValueItems = new ObservableCollection<DimValueItem>(new DimValueItemModel().GetDimValueItems());
                 dims[i].SelDimValue = dims[i].DimValueItems[defaults[i]];
             }
-            var wires = new ObservableCollection<Wire>(new WireModel().GetWires(SeriesKey.LRDN, DefaultType.type.CL).OrderBy(x => x.WireID.Length).ThenBy(x => x.WireID));
+            var wires = new ObservableCollection<Wire>(new WireModel().GetWires(SeriesKey.LRDN, DefaultType.type.CL).OrderBy(x => x.WireSeq));
             foreach (Wire w in wires)
             {
                 w.DimGroupData = dims;
@@ -99,10 +99,15 @@ namespace LightbarSetting.Tests
             set(w2, "lblActLightFront01", fm.GetPulseFlashData()[3], "1", "0", null);
             set(w2, "lblActLightCorner01", fm.GetBarFlashData()[5], "1", "0", "6");
             w2.DimGroupSet = w2.DimGroupData[2];
+            // W2's group changed to 90%, which no other group holds.
+            w2.DimGroupSet.SelDimValue = w2.DimGroupSet.DimValueItems[8];
             // W2 moved up to first precedence.
             wires.Move(wires.IndexOf(w2), 0);
             w2.WireSeq = 1;
             var lines = BurnLineModel.GetLines(wires);
+            var delay = new DelayModel().GetDelayData()[2];
+            var output2 = new Output2Model().GetOutput2Data()[0];
+            lines.Add(BurnLineModel.GetSettingsLine(w1.DimGroupData, new VirtualWire { IsEnable = "01", WireX = "08", WireY = "0C" }, "01", "02", delay, output2, new[] { w2, w1 }));
 
             StartBar(false);
             var port = new SerialPortControl(_Link);
@@ -115,15 +120,24 @@ namespace LightbarSetting.Tests
             Assert.Equal(lines, import.HexData);
 
             var restored = Wires();
-            new BurnLineModel(fm, groups, colors).ApplyLines(restored, import.HexData);
+            string[] settings = new BurnLineModel(fm, groups, colors).ApplyLines(restored, restored[0].DimGroupData, import.HexData);
             Assert.Equal(wires.Select(w => w.WireID + ":" + w.WireSeq), restored.Select(w => w.WireID + ":" + w.WireSeq));
+            Assert.Equal(w1.DimGroupData.Select(g => g.SelDimValue.DimValueItemID), restored[0].DimGroupData.Select(g => g.SelDimValue.DimValueItemID));
             foreach (Wire w in new[] { w1, w2 })
             {
                 Wire r = restored.First(o => o.WireID == w.WireID);
                 Assert.Equal(Heads(w), Heads(r));
                 Assert.Equal(w.DimGroupSet.DimGroupID, r.DimGroupSet.DimGroupID);
             }
-            Assert.Equal(lines, BurnLineModel.GetLines(restored));
+            Assert.Equal(lines.Take(lines.Count - 1), BurnLineModel.GetLines(restored));
+
+            VirtualWire vw = BurnLineModel.GetVirtualWire(settings);
+            Assert.Equal(new[] { "01", "08", "0C" }, new[] { vw.IsEnable, vw.WireX, vw.WireY });
+            Assert.Equal(new[] { "01", "02", delay.Hex, output2.Hex }, settings.Skip(9).Take(4).ToArray());
+            var output1 = new ObservableCollection<Wire>();
+            BurnLineModel.ApplyOutput1(restored, output1, settings);
+            Assert.Equal(new[] { "W1", "W2" }, restored.Where(w => w.IsSelected_Output).Select(w => w.WireID).OrderBy(id => id).ToArray());
+            Assert.Equal(2, output1.Count);
         }
 
         [Fact]
