@@ -63,6 +63,9 @@ namespace SirenSetting.Common.FileProcess
                 {
                     if (proc.Start())
                     {
+                        // Nothing is typed into cmd, so its input is closed: cmd /k reads further
+                        // commands from it and would otherwise never exit.
+                        proc.StandardInput.Close();
                         if (_WaitTime == 0)
                         {
                             // WaitForExit without a timeout also waits for the redirected output
