@@ -155,9 +155,9 @@ namespace LightbarSetting.Models
                 {
                     if (Temp_LHActionSet.LHFlash.FlashType.Equals(FlashType.TA))
                     {
-                        // Key is the two-digit head number. Add throws if the same number is added
-                        // twice.
-                        _TAMapping.Add(i.ToString().PadLeft(2, '0'), GetTAFlash(Temp_LHActionSet, ref Index));
+                        // Key is the head's name, e.g. lblActLightRear01. Add throws if the same
+                        // name is added twice.
+                        _TAMapping.Add(TAName + i.ToString().PadLeft(2, '0'), GetTAFlash(Temp_LHActionSet, ref Index));
                     }
                 }
             }
@@ -215,9 +215,9 @@ namespace LightbarSetting.Models
 
         private int FindTAHex(string name)
         {
-            // Uses the last two characters of name as the key. If nothing matches, the result is
-            // 0, the default int.
-            return _TAMapping.FirstOrDefault(o => o.Key.Equals(name.Substring(name.Length - 2, 2))).Value;
+            // Only heads of the TA run have a key, so a head of another position with the same
+            // number gets nothing. If nothing matches, the result is 0, the default int.
+            return _TAMapping.FirstOrDefault(o => o.Key.Equals(name)).Value;
         }
 
         /// <summary>

@@ -37,12 +37,14 @@ namespace LightbarSetting.Tests
             for (int i = 1; i <= 4; i++)
                 w1.LightheadActionSetData.Add(Head("lblActLightRear0" + i, taLeft));
 
-            // W2: four front TA heads pointing to the centre; dim value 40%.
+            // W2: four front TA heads pointing to the centre, and a corner head on TA, which has no
+            // TA run and is turned off; dim value 40%.
             var w2 = wires.First(w => w.WireID == "W2");
             w2.DimGroupSet = dimGroups[2];
             w2.DimGroupSet.SelDimValue = new DimValueItemModel().GetDimValueItems().First(d => d.DimValueItemID == "40");
             for (int i = 1; i <= 4; i++)
                 w2.LightheadActionSetData.Add(Head("lblActLightFront0" + i, taCenter));
+            w2.LightheadActionSetData.Add(Head("lblActLightCorner01", taCenter));
 
             var e1 = new FlashToEEPRomModel(w1).UIDataTransformEEPRom();
             Assert.Equal(new object[] { "W1", 10, 102, 0x97, 0x01, 4 },
@@ -61,7 +63,8 @@ namespace LightbarSetting.Tests
             var e2 = new FlashToEEPRomModel(w2).UIDataTransformEEPRom();
             Assert.Equal(new object[] { 9, 40, 0, 0x17, 4 },
                 new object[] { e2.Priority, e2.Dim, e2.BarPattern, e2.TAPattern, e2.TANum });
-            Assert.Equal(new[] { 10, 9, 9, 10 }, e2.LHList.Select(h => h.TAData));
+            Assert.Equal(new[] { 10, 9, 9, 10, 0 }, e2.LHList.Select(h => h.TAData));
+            Assert.Equal(0, e2.LHList[4].LHStatus);
         }
     }
 }
