@@ -136,7 +136,7 @@ namespace LightbarSetting.ViewModels
                                             {
                                                 Flash FlashData = new Flash();
                                                 FlashData.FlashType = FlashType.None;
-                                                TAActionSet.LHObjName = string.Empty;
+                                                TAActionSet.LHObjName = lblBoard.Name;
                                                 TAActionSet.LHFlash = FlashData;
                                                 TAActionSet.ActionAbbr = "";
                                                 TAActionSet.ActionType = "None";
@@ -264,7 +264,7 @@ namespace LightbarSetting.ViewModels
                     catch (Exception ex)
                     {
                         log.Error("SetGroupCmd " + ex.ToString());
-                        throw ex;
+                        throw;
                     }
                 }
                 );
@@ -289,9 +289,10 @@ namespace LightbarSetting.ViewModels
 
                    if (!int.TryParse(txt.Text, out iVal)) return;
 
-                   // This rounds the typed delay to the nearest multiple of 50, and a remainder of
-                   // exactly 25 rounds down. For example, 130 gives 2 remainder 30, so the result
-                   // is 150, while 125 gives 2 remainder 25, so the result is 100.
+                   // This rounds the typed delay to the nearest multiple of 50 and stores it in
+                   // LHDelay; a remainder of exactly 25 rounds down. For example, 130 gives 2
+                   // remainder 30, so the result is 150, while 125 gives 2 remainder 25, so the
+                   // result is 100.
                    int iTmp = (iVal % 50);
                    int iCCC = iVal / 50;
 
@@ -299,6 +300,7 @@ namespace LightbarSetting.ViewModels
                        iCCC++;
 
                    iVal = iCCC * 50;
+                   LHDelay = iVal;
 
                    UpdateWireLHDelay(cnv);
                }
@@ -371,7 +373,7 @@ namespace LightbarSetting.ViewModels
         {
             if (Wire[IdxWire].LightheadActionSetData == null)
             {
-                Wire[IdxWire].LightheadActionSetData.Add(ActionSet.DeepClone());
+                Wire[IdxWire].LightheadActionSetData = new ObservableCollection<LightheadActionSet> { ActionSet.DeepClone() };
             }
             else
             {

@@ -247,7 +247,7 @@ namespace LightbarSetting.ViewModels
                                         var oLightheadActionSet = new LightheadActionSet();
                                         oLightheadActionSet.LHObjName = strObjName;
                                         oLightheadActionSet.ColorPlayOrder = ColorPlayOrderData[_color];
-                                        Wire[_i].LightheadActionSetData.Add(oLightheadActionSet);
+                                        Wire[_i].LightheadActionSetData = new ObservableCollection<LightheadActionSet> { oLightheadActionSet };
                                         oLightheadActionSet = null;
                                     }
                                     else
@@ -509,12 +509,13 @@ namespace LightbarSetting.ViewModels
                     }
                     // WireX is stored as two hex digits, so it is parsed base 16. For example,
                     // "06" under LR1_FIT gives 9 - 6 = 3, and the wire looked up is "W3". A null
-                    // WireX parses to 0 and maps to 9, or to 0 under LRDN_FIT_PLUS.
+                    // WireX parses to 0 and maps to 9, or to 0 under LRDN_FIT_PLUS, where no wire
+                    // is found and X is left unpicked.
                     TempWireX_Index = ChangeWireSrotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireX, 16));
                     if (TempWireX_Index != -1)
                     {
                         ConfigSelectedWireX = VLWire.Where(x => x.WireID == "W" + TempWireX_Index.ToString()).FirstOrDefault();
-                        ConfigSelectedWireX.EnableInInputWires = false;
+                        if (ConfigSelectedWireX != null) ConfigSelectedWireX.EnableInInputWires = false;
                     }
                     int TempWireY_Index = -1;
                     if (ConfigSelectedWireY != null)
@@ -525,7 +526,7 @@ namespace LightbarSetting.ViewModels
                     if (TempWireY_Index != -1)
                     {
                         ConfigSelectedWireY = VLWire.Where(x => x.WireID == "W" + TempWireY_Index.ToString()).FirstOrDefault();
-                        ConfigSelectedWireY.EnableInInputWires = false;
+                        if (ConfigSelectedWireY != null) ConfigSelectedWireY.EnableInInputWires = false;
                     }
 
                     bPassVLWireSelectedChanged = false;
