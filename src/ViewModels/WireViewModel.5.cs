@@ -269,10 +269,9 @@ namespace LightbarSetting.ViewModels
         {
             try
             {
-                // A new polling thread starts only when none exists or the old one is not Running.
-                // A thread that is in Sleep reports WaitSleepJoin, so it is not counted as Running
-                // and a second thread can be started.
-                if (threadCDC == null || threadCDC.ThreadState != System.Threading.ThreadState.Running)
+                // A new polling thread starts only when none exists or the old one has ended. A
+                // thread that is in Sleep is still alive, so no second thread is started beside it.
+                if (threadCDC == null || !threadCDC.IsAlive)
                 {
                     bThreadCDCStop = false;
                     threadCDC = new Thread(CheckDrviceConnecting);
