@@ -61,7 +61,7 @@ namespace LightbarSetting.ViewModels
         {
             get
             {
-                return new RelayCommand(new Action<object>(param =>
+                return new RelayCommand(new Action<object>(async param =>
                 {
                     try
                     {
@@ -130,9 +130,9 @@ namespace LightbarSetting.ViewModels
                         {
                             // The Word document is built on the dispatcher thread because the
                             // Canvas, Label and LightCheckBox objects made below are WPF elements
-                            // and cv_Step3 is read from there. Task.Run only queues this work, so
-                            // the task completes once BeginInvoke has queued it.
-                            System.Windows.Application.Current.Dispatcher.BeginInvoke((Delegate)new Action(() =>
+                            // and cv_Step3 is read from there. Invoke waits for this work, so the
+                            // task completes once the document is saved, or fails with its error.
+                            System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
                             {
                                 var appWord = new Microsoft.Office.Interop.Word.Application();
                                 var wordDocument = appWord.Documents;
@@ -433,17 +433,17 @@ namespace LightbarSetting.ViewModels
                                 // would otherwise keep running.
                                 doc.Close(false);
                                 appWord.Quit(false);
-                            }), null);
+                            }));
 
                         });
-                        Task.WaitAll(tExport);
+                        // Awaited, so the dispatcher is free to run the work above meanwhile.
+                        await tExport;
                         MessageBox.Show("Export Completed!", "", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     }
                     catch (Exception ex)
                     {
-                        // This catch covers only the steps up to queuing the export. Exceptions
-                        // thrown inside the dispatched lambda are raised on the dispatcher, not
-                        // here.
+                        // Exceptions thrown inside the dispatched lambda reach here through the
+                        // awaited task.
                         log.Error("ShowExportFunctions " + ex.ToString());
                     }
 
