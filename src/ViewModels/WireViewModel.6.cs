@@ -316,8 +316,9 @@ namespace LightbarSetting.ViewModels
                             W_ShowPTNCodeWindows.ShowDialog();
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        log.Error("ShowPTNCodeClick " + ex.ToString());
                     }
                 }
                 );
@@ -345,8 +346,9 @@ namespace LightbarSetting.ViewModels
                                 break;
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        log.Error("ShowPTNBtnFunctions " + ex.ToString());
                     }
                 }
                 );
