@@ -120,7 +120,7 @@ namespace LightbarSetting.ViewModels
                                             // place of the TA pattern. Any order other than Color
                                             // 1 or Color 2 is cleared to None. Color 2 falls
                                             // through and gets the TA pattern like any other head.
-                                            if (Wire[IWire].LightheadActionSetData[IdxActionSet].ColorPlayOrder.ColorOrderName.Equals("Color 1"))
+                                            if (Wire[IWire].LightheadActionSetData[IdxActionSet].ColorPlayOrder.ColorOrderID.Equals("1"))
                                             {
                                                 Flash FlashData = LHFlashOriginalData.Where(o => o.FlashID.Equals("62")).FirstOrDefault();
                                                 TAActionSet.LHFlash = FlashData;
@@ -131,8 +131,8 @@ namespace LightbarSetting.ViewModels
                                                 lblBoard.Tag = TAActionSet.ActionType;
                                                 continue;
                                             }
-                                            else if (!Wire[IWire].LightheadActionSetData[IdxActionSet].ColorPlayOrder.ColorOrderName.Equals("Color 1") &&
-                                                     !Wire[IWire].LightheadActionSetData[IdxActionSet].ColorPlayOrder.ColorOrderName.Equals("Color 2"))
+                                            else if (!Wire[IWire].LightheadActionSetData[IdxActionSet].ColorPlayOrder.ColorOrderID.Equals("1") &&
+                                                     !Wire[IWire].LightheadActionSetData[IdxActionSet].ColorPlayOrder.ColorOrderID.Equals("2"))
                                             {
                                                 Flash FlashData = new Flash();
                                                 FlashData.FlashType = FlashType.None;

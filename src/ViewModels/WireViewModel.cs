@@ -267,7 +267,8 @@ namespace LightbarSetting.ViewModels
                                         else
                                         {
                                             Wire[_i].LightheadActionSetData[_j].ColorPlayOrder = ColorPlayOrderData[_color];
-                                            // A GATSO head has two rules. A TA flash is allowed
+                                            // A GATSO head has two rules, matched by order ID, so
+                                            // "Colour" names count too. A TA flash is allowed
                                             // only on "Color 2". Flash 62 is allowed only on
                                             // "Color 1". When the colour changes and breaks one of
                                             // these rules, the action is reset to None, the first
@@ -276,7 +277,7 @@ namespace LightbarSetting.ViewModels
                                             if ((chk.Content.Equals("GATSO")) && (Wire[_i].LightheadActionSetData[_j].LHFlash != null))
                                             {
                                                 //flashtype = ta, not color 2
-                                                if (((Wire[_i].LightheadActionSetData[_j].LHFlash.FlashType.Equals(FlashType.TA)) && (Wire[_i].LightheadActionSetData[_j].ColorPlayOrder.ColorOrderName.Equals("Color 2") == false)))
+                                                if (((Wire[_i].LightheadActionSetData[_j].LHFlash.FlashType.Equals(FlashType.TA)) && (Wire[_i].LightheadActionSetData[_j].ColorPlayOrder.ColorOrderID.Equals("2") == false)))
                                                 {
                                                     var FlashItem = new Models.Flash();
                                                     FlashItem.FlashType = FlashType.None;
@@ -286,7 +287,7 @@ namespace LightbarSetting.ViewModels
                                                     Wire[_i].LightheadActionSetData[_j].ActionType = "None";
                                                     Wire[_i].LightheadActionSetData[_j].LHGroup = Groups[0];
                                                     Wire[_i].LightheadActionSetData[_j].LHDelay = "0";
-                                                    if (Wire[_i].LightheadActionSetData[_j].ColorPlayOrder.ColorOrderName.Equals("Color 1"))
+                                                    if (Wire[_i].LightheadActionSetData[_j].ColorPlayOrder.ColorOrderID.Equals("1"))
                                                     {
                                                         FlashItem = LHFlashOriginalData.Where(o => o.FlashID.Equals("62")).FirstOrDefault();
                                                         Wire[_i].LightheadActionSetData[_j].LHFlash = FlashItem;
@@ -299,7 +300,7 @@ namespace LightbarSetting.ViewModels
                                                     oLabelAction.Tag = "FlashType";
                                                 }
                                                 //flashtype = Flash , flash id = 62
-                                                if (((Wire[_i].LightheadActionSetData[_j].LHFlash.FlashType.Equals(FlashType.Flash)) && (Wire[_i].LightheadActionSetData[_j].LHFlash.FlashID.Equals("62"))) && (Wire[_i].LightheadActionSetData[_j].ColorPlayOrder.ColorOrderName.Equals("Color 1") == false))
+                                                if (((Wire[_i].LightheadActionSetData[_j].LHFlash.FlashType.Equals(FlashType.Flash)) && (Wire[_i].LightheadActionSetData[_j].LHFlash.FlashID.Equals("62"))) && (Wire[_i].LightheadActionSetData[_j].ColorPlayOrder.ColorOrderID.Equals("1") == false))
                                                 {
                                                     var FlashItem = new Models.Flash();
                                                     FlashItem.FlashType = FlashType.None;
