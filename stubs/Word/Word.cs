@@ -1,5 +1,5 @@
 // Stand-in for the Microsoft Office Word interop assembly; it is not Word. It keeps only the types
-// and members the export in WireViewModel.7.cs uses. SaveAs2 and ExportAsFixedFormat write the
+// and members the export in WireViewModel.Export.cs uses. SaveAs2 and ExportAsFixedFormat write the
 // document's paragraphs as plain text, with a line naming each added picture file.
 using System.Collections.Generic;
 using System.IO;
