@@ -17,7 +17,7 @@ namespace LightbarSetting
         public Step01(bool flag)
         {
             InitializeComponent();
-            cbCable.ItemsSource = new DefaultCableModel().GetDefaultCableeData();
+            cbCable.ItemsSource = new DefaultCableModel().GetDefaultCableData();
             cbCable.SelectedIndex = 0;
             cbSeries.ItemsSource = new SeriesModel().GetSeriesData();
             cbSeries.SelectedIndex = 0;

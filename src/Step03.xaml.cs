@@ -85,7 +85,7 @@ namespace LightbarSetting
         private void sldDelay_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             // Only the user's own moves are applied, not the reset of LHDelay by the view model.
-            if (sldDelay.IsMouseCaptureWithin || sldDelay.IsKeyboardFocusWithin) vm.SilderInputLHDelayCmd.Execute(new object[] { cv_Step3, sldDelay });
+            if (sldDelay.IsMouseCaptureWithin || sldDelay.IsKeyboardFocusWithin) vm.SliderInputLHDelayCmd.Execute(new object[] { cv_Step3, sldDelay });
         }
 
         private void txtDelay_LostFocus(object sender, RoutedEventArgs e)

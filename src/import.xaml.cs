@@ -55,7 +55,7 @@ namespace LightbarSetting
             // bShowDetail is only flipped after the pane changes, so it always matches the state
             // just drawn.
             if (bShowDetail == false)
-                SohwDetial();
+                ShowDetail();
             else
                 HideDetail();
 
@@ -70,7 +70,7 @@ namespace LightbarSetting
             btnShowDetail.Content = "View Details";
         }
 
-        private void SohwDetial()
+        private void ShowDetail()
         {
             RectW.Height = 300;
             txtErrorMsg.Visibility = Visibility.Visible;

@@ -13,7 +13,7 @@ namespace LightbarSetting.Controls
     {
         private string _ShortLightGroup = string.Empty;
         private string _LHType;
-        private Brush _OrginBackground;
+        private Brush _OriginBackground;
 
         public string ShortLightGroup
         {
@@ -39,15 +39,15 @@ namespace LightbarSetting.Controls
             }
         }
 
-        public Brush OrginBackground
+        public Brush OriginBackground
         {
             get
             {
-                return _OrginBackground;
+                return _OriginBackground;
             }
             set
             {
-                _OrginBackground = value;
+                _OriginBackground = value;
             }
         }
 

@@ -33,7 +33,7 @@ namespace LightbarSetting.Models
         public BarPatternModel()
         {
             InitDictionary();
-            InitBarPatterDate();
+            InitBarPatternData();
             InitBarLRFlashHex();
         }
 
@@ -41,101 +41,101 @@ namespace LightbarSetting.Models
         /// Each pattern is added for three bar sizes: BarLamp.A with 10 lamps, B with 8 and C with
         /// 6. The count passed must be one the helper switches handle.
         /// </summary>
-        private void InitBarPatterDate()
+        private void InitBarPatternData()
         {
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleSingle, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSingleSingle), Phase = LoadPhase(10, BarFlash.LeftRightSingleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleSingle, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSingleSingle), Phase = LoadPhase(8, BarFlash.LeftRightSingleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleSingle, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSingleSingle), Phase = LoadPhase(6, BarFlash.LeftRightSingleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDouble, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightDoubleDouble), Phase = LoadPhase(10, BarFlash.LeftRightDoubleDouble) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDouble, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightDoubleDouble), Phase = LoadPhase(8, BarFlash.LeftRightDoubleDouble) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDouble, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightDoubleDouble), Phase = LoadPhase(6, BarFlash.LeftRightDoubleDouble) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleSingle, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSingleSingle), Phase = LoadPhase(10, BarFlash.LeftRightSingleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleSingle, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSingleSingle), Phase = LoadPhase(8, BarFlash.LeftRightSingleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleSingle, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSingleSingle), Phase = LoadPhase(6, BarFlash.LeftRightSingleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDouble, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightDoubleDouble), Phase = LoadPhase(10, BarFlash.LeftRightDoubleDouble) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDouble, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightDoubleDouble), Phase = LoadPhase(8, BarFlash.LeftRightDoubleDouble) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDouble, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightDoubleDouble), Phase = LoadPhase(6, BarFlash.LeftRightDoubleDouble) });
 
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleSingle, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightDoubleSingle), Phase = LoadPhase(10, BarFlash.LeftRightDoubleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleSingle, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightDoubleSingle), Phase = LoadPhase(8, BarFlash.LeftRightDoubleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleSingle, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightDoubleSingle), Phase = LoadPhase(6, BarFlash.LeftRightDoubleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleTriple, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightTripleTriple), Phase = LoadPhase(10, BarFlash.LeftRightTripleTriple) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleTriple, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightTripleTriple), Phase = LoadPhase(8, BarFlash.LeftRightTripleTriple) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleTriple, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightTripleTriple), Phase = LoadPhase(6, BarFlash.LeftRightTripleTriple) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleSingle, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightTripleSingle), Phase = LoadPhase(10, BarFlash.LeftRightTripleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleSingle, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightTripleSingle), Phase = LoadPhase(8, BarFlash.LeftRightTripleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleSingle, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightTripleSingle), Phase = LoadPhase(6, BarFlash.LeftRightTripleSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadQuad, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightQuadQuad), Phase = LoadPhase(10, BarFlash.LeftRightQuadQuad) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadQuad, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightQuadQuad), Phase = LoadPhase(8, BarFlash.LeftRightQuadQuad) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadQuad, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightQuadQuad), Phase = LoadPhase(6, BarFlash.LeftRightQuadQuad) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadSingle, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightQuadSingle), Phase = LoadPhase(10, BarFlash.LeftRightQuadSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadSingle, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightQuadSingle), Phase = LoadPhase(8, BarFlash.LeftRightQuadSingle) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadSingle, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightQuadSingle), Phase = LoadPhase(6, BarFlash.LeftRightQuadSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleSingle, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightDoubleSingle), Phase = LoadPhase(10, BarFlash.LeftRightDoubleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleSingle, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightDoubleSingle), Phase = LoadPhase(8, BarFlash.LeftRightDoubleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleSingle, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightDoubleSingle), Phase = LoadPhase(6, BarFlash.LeftRightDoubleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleTriple, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightTripleTriple), Phase = LoadPhase(10, BarFlash.LeftRightTripleTriple) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleTriple, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightTripleTriple), Phase = LoadPhase(8, BarFlash.LeftRightTripleTriple) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleTriple, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightTripleTriple), Phase = LoadPhase(6, BarFlash.LeftRightTripleTriple) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleSingle, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightTripleSingle), Phase = LoadPhase(10, BarFlash.LeftRightTripleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleSingle, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightTripleSingle), Phase = LoadPhase(8, BarFlash.LeftRightTripleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleSingle, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightTripleSingle), Phase = LoadPhase(6, BarFlash.LeftRightTripleSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadQuad, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightQuadQuad), Phase = LoadPhase(10, BarFlash.LeftRightQuadQuad) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadQuad, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightQuadQuad), Phase = LoadPhase(8, BarFlash.LeftRightQuadQuad) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadQuad, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightQuadQuad), Phase = LoadPhase(6, BarFlash.LeftRightQuadQuad) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadSingle, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightQuadSingle), Phase = LoadPhase(10, BarFlash.LeftRightQuadSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadSingle, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightQuadSingle), Phase = LoadPhase(8, BarFlash.LeftRightQuadSingle) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightQuadSingle, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightQuadSingle), Phase = LoadPhase(6, BarFlash.LeftRightQuadSingle) });
 
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleHLII, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSingleHLII), Phase = LoadPhase(10, BarFlash.LeftRightSingleHLII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleHLII, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSingleHLII), Phase = LoadPhase(8, BarFlash.LeftRightSingleHLII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleHLII, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSingleHLII), Phase = LoadPhase(6, BarFlash.LeftRightSingleHLII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDoubleII, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightDoubleDoubleII), Phase = LoadPhase(10, BarFlash.LeftRightDoubleDoubleII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDoubleII, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightDoubleDoubleII), Phase = LoadPhase(8, BarFlash.LeftRightDoubleDoubleII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDoubleII, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightDoubleDoubleII), Phase = LoadPhase(6, BarFlash.LeftRightDoubleDoubleII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleBlast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightDoubleBlast), Phase = LoadPhase(10, BarFlash.LeftRightDoubleBlast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleBlast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightDoubleBlast), Phase = LoadPhase(8, BarFlash.LeftRightDoubleBlast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleBlast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightDoubleBlast), Phase = LoadPhase(6, BarFlash.LeftRightDoubleBlast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingI, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSwingI), Phase = LoadPhase(10, BarFlash.LeftRightSwingI) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingI, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSwingI), Phase = LoadPhase(8, BarFlash.LeftRightSwingI) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingI, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSwingI), Phase = LoadPhase(6, BarFlash.LeftRightSwingI) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleBlast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightTripleBlast), Phase = LoadPhase(10, BarFlash.LeftRightTripleBlast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleBlast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightTripleBlast), Phase = LoadPhase(8, BarFlash.LeftRightTripleBlast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleBlast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightTripleBlast), Phase = LoadPhase(6, BarFlash.LeftRightTripleBlast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingII, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSwingII), Phase = LoadPhase(10, BarFlash.LeftRightSwingII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingII, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSwingII), Phase = LoadPhase(8, BarFlash.LeftRightSwingII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingII, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSwingII), Phase = LoadPhase(6, BarFlash.LeftRightSwingII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingIII, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSwingIII), Phase = LoadPhase(10, BarFlash.LeftRightSwingIII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingIII, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSwingIII), Phase = LoadPhase(8, BarFlash.LeftRightSwingIII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingIII, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSwingIII), Phase = LoadPhase(6, BarFlash.LeftRightSwingIII) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleHL, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightTripleHL), Phase = LoadPhase(10, BarFlash.LeftRightTripleHL) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleHL, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightTripleHL), Phase = LoadPhase(8, BarFlash.LeftRightTripleHL) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleHL, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightTripleHL), Phase = LoadPhase(6, BarFlash.LeftRightTripleHL) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleHLII, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSingleHLII), Phase = LoadPhase(10, BarFlash.LeftRightSingleHLII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleHLII, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSingleHLII), Phase = LoadPhase(8, BarFlash.LeftRightSingleHLII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSingleHLII, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSingleHLII), Phase = LoadPhase(6, BarFlash.LeftRightSingleHLII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDoubleII, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightDoubleDoubleII), Phase = LoadPhase(10, BarFlash.LeftRightDoubleDoubleII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDoubleII, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightDoubleDoubleII), Phase = LoadPhase(8, BarFlash.LeftRightDoubleDoubleII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleDoubleII, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightDoubleDoubleII), Phase = LoadPhase(6, BarFlash.LeftRightDoubleDoubleII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleBlast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightDoubleBlast), Phase = LoadPhase(10, BarFlash.LeftRightDoubleBlast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleBlast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightDoubleBlast), Phase = LoadPhase(8, BarFlash.LeftRightDoubleBlast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightDoubleBlast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightDoubleBlast), Phase = LoadPhase(6, BarFlash.LeftRightDoubleBlast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingI, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSwingI), Phase = LoadPhase(10, BarFlash.LeftRightSwingI) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingI, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSwingI), Phase = LoadPhase(8, BarFlash.LeftRightSwingI) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingI, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSwingI), Phase = LoadPhase(6, BarFlash.LeftRightSwingI) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleBlast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightTripleBlast), Phase = LoadPhase(10, BarFlash.LeftRightTripleBlast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleBlast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightTripleBlast), Phase = LoadPhase(8, BarFlash.LeftRightTripleBlast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleBlast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightTripleBlast), Phase = LoadPhase(6, BarFlash.LeftRightTripleBlast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingII, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSwingII), Phase = LoadPhase(10, BarFlash.LeftRightSwingII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingII, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSwingII), Phase = LoadPhase(8, BarFlash.LeftRightSwingII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingII, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSwingII), Phase = LoadPhase(6, BarFlash.LeftRightSwingII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingIII, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightSwingIII), Phase = LoadPhase(10, BarFlash.LeftRightSwingIII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingIII, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightSwingIII), Phase = LoadPhase(8, BarFlash.LeftRightSwingIII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightSwingIII, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightSwingIII), Phase = LoadPhase(6, BarFlash.LeftRightSwingIII) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleHL, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.LeftRightTripleHL), Phase = LoadPhase(10, BarFlash.LeftRightTripleHL) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleHL, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.LeftRightTripleHL), Phase = LoadPhase(8, BarFlash.LeftRightTripleHL) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.LeftRightTripleHL, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.LeftRightTripleHL), Phase = LoadPhase(6, BarFlash.LeftRightTripleHL) });
 
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsing, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AllPulsing), Phase = LoadPhase(10, BarFlash.AllPulsing) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsing, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AllPulsing), Phase = LoadPhase(8, BarFlash.AllPulsing) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsing, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AllPulsing), Phase = LoadPhase(6, BarFlash.AllPulsing) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaser, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.ClockwisePulsingChaser), Phase = LoadPhase(10, BarFlash.ClockwisePulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaser, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.ClockwisePulsingChaser), Phase = LoadPhase(8, BarFlash.ClockwisePulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaser, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.ClockwisePulsingChaser), Phase = LoadPhase(6, BarFlash.ClockwisePulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaser, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AntiClockwisePulsingChaser), Phase = LoadPhase(10, BarFlash.AntiClockwisePulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaser, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AntiClockwisePulsingChaser), Phase = LoadPhase(8, BarFlash.AntiClockwisePulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaser, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AntiClockwisePulsingChaser), Phase = LoadPhase(6, BarFlash.AntiClockwisePulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsingFast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AllPulsingFast), Phase = LoadPhase(10, BarFlash.AllPulsingFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsingFast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AllPulsingFast), Phase = LoadPhase(8, BarFlash.AllPulsingFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsingFast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AllPulsingFast), Phase = LoadPhase(6, BarFlash.AllPulsingFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaserFast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.ClockwisePulsingChaserFast), Phase = LoadPhase(10, BarFlash.ClockwisePulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaserFast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.ClockwisePulsingChaserFast), Phase = LoadPhase(8, BarFlash.ClockwisePulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaserFast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.ClockwisePulsingChaserFast), Phase = LoadPhase(6, BarFlash.ClockwisePulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaserFast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AntiClockwisePulsingChaserFast), Phase = LoadPhase(10, BarFlash.AntiClockwisePulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaserFast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AntiClockwisePulsingChaserFast), Phase = LoadPhase(8, BarFlash.AntiClockwisePulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaserFast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AntiClockwisePulsingChaserFast), Phase = LoadPhase(6, BarFlash.AntiClockwisePulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScanFast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.ClockwisePulsingScanFast), Phase = LoadPhase(10, BarFlash.ClockwisePulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScanFast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.ClockwisePulsingScanFast), Phase = LoadPhase(8, BarFlash.ClockwisePulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScanFast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.ClockwisePulsingScanFast), Phase = LoadPhase(6, BarFlash.ClockwisePulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScanFast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AntiClockwisePulsingScanFast), Phase = LoadPhase(10, BarFlash.AntiClockwisePulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScanFast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AntiClockwisePulsingScanFast), Phase = LoadPhase(8, BarFlash.AntiClockwisePulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScanFast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AntiClockwisePulsingScanFast), Phase = LoadPhase(6, BarFlash.AntiClockwisePulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScan, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.ClockwisePulsingScan), Phase = LoadPhase(10, BarFlash.ClockwisePulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScan, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.ClockwisePulsingScan), Phase = LoadPhase(8, BarFlash.ClockwisePulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScan, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.ClockwisePulsingScan), Phase = LoadPhase(6, BarFlash.ClockwisePulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScan, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AntiClockwisePulsingScan), Phase = LoadPhase(10, BarFlash.AntiClockwisePulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScan, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AntiClockwisePulsingScan), Phase = LoadPhase(8, BarFlash.AntiClockwisePulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScan, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AntiClockwisePulsingScan), Phase = LoadPhase(6, BarFlash.AntiClockwisePulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaserFast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.SplitPulsingChaserFast), Phase = LoadPhase(10, BarFlash.SplitPulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaserFast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.SplitPulsingChaserFast), Phase = LoadPhase(8, BarFlash.SplitPulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaserFast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.SplitPulsingChaserFast), Phase = LoadPhase(6, BarFlash.SplitPulsingChaserFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaser, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.SplitPulsingChaser), Phase = LoadPhase(10, BarFlash.SplitPulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaser, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.SplitPulsingChaser), Phase = LoadPhase(8, BarFlash.SplitPulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaser, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.SplitPulsingChaser), Phase = LoadPhase(6, BarFlash.SplitPulsingChaser) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScan, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.SplitPulsingScan), Phase = LoadPhase(10, BarFlash.SplitPulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScan, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.SplitPulsingScan), Phase = LoadPhase(8, BarFlash.SplitPulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScan, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.SplitPulsingScan), Phase = LoadPhase(6, BarFlash.SplitPulsingScan) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScanFast, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.SplitPulsingScanFast), Phase = LoadPhase(10, BarFlash.SplitPulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScanFast, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.SplitPulsingScanFast), Phase = LoadPhase(8, BarFlash.SplitPulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScanFast, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.SplitPulsingScanFast), Phase = LoadPhase(6, BarFlash.SplitPulsingScanFast) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.InOutPulsingScanWigWag, BarLampCont = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.InOutPulsingScanWigWag), Phase = LoadPhase(10, BarFlash.InOutPulsingScanWigWag) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.InOutPulsingScanWigWag, BarLampCont = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.InOutPulsingScanWigWag), Phase = LoadPhase(8, BarFlash.InOutPulsingScanWigWag) });
-            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.InOutPulsingScanWigWag, BarLampCont = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.InOutPulsingScanWigWag), Phase = LoadPhase(6, BarFlash.InOutPulsingScanWigWag) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsing, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AllPulsing), Phase = LoadPhase(10, BarFlash.AllPulsing) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsing, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AllPulsing), Phase = LoadPhase(8, BarFlash.AllPulsing) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsing, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AllPulsing), Phase = LoadPhase(6, BarFlash.AllPulsing) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaser, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.ClockwisePulsingChaser), Phase = LoadPhase(10, BarFlash.ClockwisePulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaser, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.ClockwisePulsingChaser), Phase = LoadPhase(8, BarFlash.ClockwisePulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaser, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.ClockwisePulsingChaser), Phase = LoadPhase(6, BarFlash.ClockwisePulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaser, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AntiClockwisePulsingChaser), Phase = LoadPhase(10, BarFlash.AntiClockwisePulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaser, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AntiClockwisePulsingChaser), Phase = LoadPhase(8, BarFlash.AntiClockwisePulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaser, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AntiClockwisePulsingChaser), Phase = LoadPhase(6, BarFlash.AntiClockwisePulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsingFast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AllPulsingFast), Phase = LoadPhase(10, BarFlash.AllPulsingFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsingFast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AllPulsingFast), Phase = LoadPhase(8, BarFlash.AllPulsingFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AllPulsingFast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AllPulsingFast), Phase = LoadPhase(6, BarFlash.AllPulsingFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaserFast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.ClockwisePulsingChaserFast), Phase = LoadPhase(10, BarFlash.ClockwisePulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaserFast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.ClockwisePulsingChaserFast), Phase = LoadPhase(8, BarFlash.ClockwisePulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingChaserFast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.ClockwisePulsingChaserFast), Phase = LoadPhase(6, BarFlash.ClockwisePulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaserFast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AntiClockwisePulsingChaserFast), Phase = LoadPhase(10, BarFlash.AntiClockwisePulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaserFast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AntiClockwisePulsingChaserFast), Phase = LoadPhase(8, BarFlash.AntiClockwisePulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingChaserFast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AntiClockwisePulsingChaserFast), Phase = LoadPhase(6, BarFlash.AntiClockwisePulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScanFast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.ClockwisePulsingScanFast), Phase = LoadPhase(10, BarFlash.ClockwisePulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScanFast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.ClockwisePulsingScanFast), Phase = LoadPhase(8, BarFlash.ClockwisePulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScanFast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.ClockwisePulsingScanFast), Phase = LoadPhase(6, BarFlash.ClockwisePulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScanFast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AntiClockwisePulsingScanFast), Phase = LoadPhase(10, BarFlash.AntiClockwisePulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScanFast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AntiClockwisePulsingScanFast), Phase = LoadPhase(8, BarFlash.AntiClockwisePulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScanFast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AntiClockwisePulsingScanFast), Phase = LoadPhase(6, BarFlash.AntiClockwisePulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScan, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.ClockwisePulsingScan), Phase = LoadPhase(10, BarFlash.ClockwisePulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScan, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.ClockwisePulsingScan), Phase = LoadPhase(8, BarFlash.ClockwisePulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.ClockwisePulsingScan, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.ClockwisePulsingScan), Phase = LoadPhase(6, BarFlash.ClockwisePulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScan, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.AntiClockwisePulsingScan), Phase = LoadPhase(10, BarFlash.AntiClockwisePulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScan, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.AntiClockwisePulsingScan), Phase = LoadPhase(8, BarFlash.AntiClockwisePulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.AntiClockwisePulsingScan, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.AntiClockwisePulsingScan), Phase = LoadPhase(6, BarFlash.AntiClockwisePulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaserFast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.SplitPulsingChaserFast), Phase = LoadPhase(10, BarFlash.SplitPulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaserFast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.SplitPulsingChaserFast), Phase = LoadPhase(8, BarFlash.SplitPulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaserFast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.SplitPulsingChaserFast), Phase = LoadPhase(6, BarFlash.SplitPulsingChaserFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaser, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.SplitPulsingChaser), Phase = LoadPhase(10, BarFlash.SplitPulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaser, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.SplitPulsingChaser), Phase = LoadPhase(8, BarFlash.SplitPulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingChaser, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.SplitPulsingChaser), Phase = LoadPhase(6, BarFlash.SplitPulsingChaser) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScan, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.SplitPulsingScan), Phase = LoadPhase(10, BarFlash.SplitPulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScan, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.SplitPulsingScan), Phase = LoadPhase(8, BarFlash.SplitPulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScan, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.SplitPulsingScan), Phase = LoadPhase(6, BarFlash.SplitPulsingScan) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScanFast, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.SplitPulsingScanFast), Phase = LoadPhase(10, BarFlash.SplitPulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScanFast, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.SplitPulsingScanFast), Phase = LoadPhase(8, BarFlash.SplitPulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.SplitPulsingScanFast, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.SplitPulsingScanFast), Phase = LoadPhase(6, BarFlash.SplitPulsingScanFast) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.InOutPulsingScanWigWag, BarLampCount = BarLamp.A, Pattern = LoadLHPattern(10, BarFlash.InOutPulsingScanWigWag), Phase = LoadPhase(10, BarFlash.InOutPulsingScanWigWag) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.InOutPulsingScanWigWag, BarLampCount = BarLamp.B, Pattern = LoadLHPattern(8, BarFlash.InOutPulsingScanWigWag), Phase = LoadPhase(8, BarFlash.InOutPulsingScanWigWag) });
+            _BarPatternData.Add(new BarPattern { BarFlashName = BarFlash.InOutPulsingScanWigWag, BarLampCount = BarLamp.C, Pattern = LoadLHPattern(6, BarFlash.InOutPulsingScanWigWag), Phase = LoadPhase(6, BarFlash.InOutPulsingScanWigWag) });
 
         }
 
@@ -165,7 +165,7 @@ namespace LightbarSetting.Models
 
             if(_barflash == BarFlash.InOutPulsingScanWigWag)
             {
-                SetLCSInOuiInPattern(ref _LH_Pattern, _LampCount);
+                SetLCSInOutInPattern(ref _LH_Pattern, _LampCount);
             }
             else if(TempPatternArray.Count() > 1)
             {
@@ -325,7 +325,7 @@ namespace LightbarSetting.Models
         /// </summary>
         private void SetLSSRPhase_Group(ref Phase_Group _Phase_Group , int _LampCount)
         {
-            int TempPahse = 1 ;
+            int TempPhase = 1 ;
 
             switch (_LampCount)
             {
@@ -337,25 +337,25 @@ namespace LightbarSetting.Models
                         _Phase_Group.CL.Add("3");
                         _Phase_Group.CL.Add("8");
                         _Phase_Group.CL.Add("5");
-                        TempPahse = 1;
+                        TempPhase = 1;
                         // The wrap at 9 keeps every phase number within 1 to 8.
                         while (_Phase_Group.FST.Count < _LampCount)
                         {
-                            _Phase_Group.FST.Add(TempPahse.ToString());
-                            TempPahse = TempPahse + 1;
-                            if(TempPahse == 9)
+                            _Phase_Group.FST.Add(TempPhase.ToString());
+                            TempPhase = TempPhase + 1;
+                            if(TempPhase == 9)
                             {
-                                TempPahse = 1;
+                                TempPhase = 1;
                             }
                         }
-                        TempPahse = 7;
+                        TempPhase = 7;
                         while(_Phase_Group.RST.Count < _LampCount )
                         {
-                            _Phase_Group.RST.Add(TempPahse.ToString());
-                            TempPahse = TempPahse - 1;
-                            if(TempPahse == 0)
+                            _Phase_Group.RST.Add(TempPhase.ToString());
+                            TempPhase = TempPhase - 1;
+                            if(TempPhase == 0)
                             {
-                                TempPahse = 8;
+                                TempPhase = 8;
                             }
                         }
                     }
@@ -368,31 +368,31 @@ namespace LightbarSetting.Models
                         _Phase_Group.CL.Add("1");
                         _Phase_Group.CL.Add("4");
                         _Phase_Group.CL.Add("3");
-                        TempPahse = 1;
+                        TempPhase = 1;
                         while (_Phase_Group.FST.Count < _LampCount)
                         {
-                            _Phase_Group.FST.Add(TempPahse.ToString());
-                            TempPahse = TempPahse + 1;
-                            if (TempPahse == 9)
+                            _Phase_Group.FST.Add(TempPhase.ToString());
+                            TempPhase = TempPhase + 1;
+                            if (TempPhase == 9)
                             {
-                                TempPahse = 1;
+                                TempPhase = 1;
                             }
                         }
                         // The 8-lamp bar starts RST at 3, not 7. This gives RST 3,2,1,8,7,6,5,4.
-                        TempPahse = 3;
+                        TempPhase = 3;
                         while (_Phase_Group.RST.Count < _LampCount)
                         {
-                            _Phase_Group.RST.Add(TempPahse.ToString());
-                            TempPahse = TempPahse - 1;
-                            if (TempPahse == 0)
+                            _Phase_Group.RST.Add(TempPhase.ToString());
+                            TempPhase = TempPhase - 1;
+                            if (TempPhase == 0)
                             {
-                                TempPahse = 8;
+                                TempPhase = 8;
                             }
                         }
                     }
                     break;
                 // For 7 and 9 lamps, and any other count, all lists stay empty. Only sizes 10, 8
-                // and 6 are built by InitBarPatterDate.
+                // and 6 are built by InitBarPatternData.
                 case 7:
                 case 9:
                     break;
@@ -404,24 +404,24 @@ namespace LightbarSetting.Models
                         _Phase_Group.CL.Add("7");
                         _Phase_Group.CL.Add("8");
                         _Phase_Group.CL.Add("1");
-                        TempPahse = 1;
+                        TempPhase = 1;
                         while (_Phase_Group.FST.Count < _LampCount)
                         {
-                            _Phase_Group.FST.Add(TempPahse.ToString());
-                            TempPahse = TempPahse + 1;
-                            if (TempPahse == 9)
+                            _Phase_Group.FST.Add(TempPhase.ToString());
+                            TempPhase = TempPhase + 1;
+                            if (TempPhase == 9)
                             {
-                                TempPahse = 1;
+                                TempPhase = 1;
                             }
                         }
-                        TempPahse = 7;
+                        TempPhase = 7;
                         while (_Phase_Group.RST.Count < _LampCount)
                         {
-                            _Phase_Group.RST.Add(TempPahse.ToString());
-                            TempPahse = TempPahse - 1;
-                            if (TempPahse == 0)
+                            _Phase_Group.RST.Add(TempPhase.ToString());
+                            TempPhase = TempPhase - 1;
+                            if (TempPhase == 0)
                             {
-                                TempPahse = 8;
+                                TempPhase = 8;
                             }
                         }
                     }
@@ -527,7 +527,7 @@ namespace LightbarSetting.Models
         /// 11. With 10 lamps the result is 11,10,9,8,7,7,8,9,10,11, with 8 lamps it is 11..8,8..11,
         /// and with 6 lamps it is 11,10,9,9,10,11.
         /// </summary>
-        private void SetLCSInOuiInPattern(ref LH_Pattern _LH_Pattern , int _LampCount)
+        private void SetLCSInOutInPattern(ref LH_Pattern _LH_Pattern , int _LampCount)
         {
             int TempPhase = 1;
             bool TurnBack = false;
@@ -616,7 +616,7 @@ namespace LightbarSetting.Models
         #region HaxPattern
 
         /// <summary>
-        /// Every BarFlash used in InitBarPatterDate needs an entry here. Two comma-separated values
+        /// Every BarFlash used in InitBarPatternData needs an entry here. Two comma-separated values
         /// mark a left/right split, and one value is used for all lamps.
         /// </summary>
         private void InitDictionary()

@@ -45,7 +45,7 @@ namespace LightbarSetting.Models
                 string line = string.Join(" ", e.WireID, Hex(e.Priority), Hex(e.Dim), Hex(e.Trigger), Hex(e.BarPattern), Hex(e.TAPattern), Hex(e.TANum));
                 foreach (LHEEPRom h in e.LHList)
                 {
-                    line += " " + h.Name + "=" + string.Join(",", Hex(h.LHStatus), Hex(h.FlashPatten), Hex(h.Parse), Hex(h.Delay), Hex(h.TAData), Hex(h.Color));
+                    line += " " + h.Name + "=" + string.Join(",", Hex(h.LHStatus), Hex(h.FlashPattern), Hex(h.Phase), Hex(h.Delay), Hex(h.TAData), Hex(h.Color));
                 }
                 lines.Add(line);
             }

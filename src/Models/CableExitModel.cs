@@ -33,34 +33,34 @@ namespace LightbarSetting.Models
         private ObservableCollection<CableExit> _DefaultCableExit = new ObservableCollection<CableExit>
              {
                  ///LSDB-L4H 440mm, 480mm, 540mm,  (Left CableExit)
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (156,178 ,0,0), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L44", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (126, 178, 0, 0), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (96,178 ,0 ,0 ), LightbarSeriesKey =SeriesKey.LSBD, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (156,178 ,0,0), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L44", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (126, 178, 0, 0), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (96,178 ,0 ,0 ), LightbarSeriesKey =SeriesKey.LSBD, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP2 },
                  //LSDB-L4H 440mm, 480mm, 540mm,  (Right CableExit)
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(545, 178, 0, 0), LightbarSeriesKey =SeriesKey.LSBD, LightbarLegnthID = "L44", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(575, 178, 0, 0), LightbarSeriesKey =SeriesKey.LSBD, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(605, 178, 0, 0), LightbarSeriesKey =SeriesKey.LSBD, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(545, 178, 0, 0), LightbarSeriesKey =SeriesKey.LSBD, LightbarLengthID = "L44", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(575, 178, 0, 0), LightbarSeriesKey =SeriesKey.LSBD, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(605, 178, 0, 0), LightbarSeriesKey =SeriesKey.LSBD, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP2 },
                  
         //         //LSBD-L4H 440mm, 480mm, 540mm,  (Left CableExit)
         //         //STEP3 -1 
 
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (120, 3 , 500, 11 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L44", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (90 , 3 , 530, 11 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (60 , 3 , 560, 11 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (120, 3 , 500, 11 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L44", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (90 , 3 , 530, 11 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness (60 , 3 , 560, 11 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
                  //LSDB-L4H 440mm, 480mm, 540mm,  (Right CableExit)
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(508,3  , 121,10), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L44", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(538,3  , 91, 10 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(568,3  , 61, 10 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(508,3  , 121,10), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L44", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(538,3  , 91, 10 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(568,3  , 61, 10 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
 
         //         //LSBD-L4H 440mm, 480mm, 540mm,  (Left CableExit)
         //         //STEP3 -2
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(265, 90, 415, 74), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L44", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(235, 90, 415, 74), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(205 , 90 , 415, 74 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(265, 90, 415, 74), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L44", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(235, 90, 415, 74), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(205 , 90 , 415, 74 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
                  ////LSDB-L4H 440mm, 480mm, 540mm,  (Right CableExit)
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(513, 90 , 116, 74 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L44", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(543, 90 , 86, 74  ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(573 , 90 , 56, 74  ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(513, 90 , 116, 74 ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L44", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(543, 90 , 86, 74  ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(573 , 90 , 56, 74  ), LightbarSeriesKey = SeriesKey.LSBD, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
 
 
 
@@ -68,100 +68,100 @@ namespace LightbarSetting.Models
 
                  ////LRDN-FIT  420mm, 480mm, 540mm,  (Left CableExit)
                  ///
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(253 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(228 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(203 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(178 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(153 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(128 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(253 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(228 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(203 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(178 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(153 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(128 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP2 },
 
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness (468, 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(493 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(518 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(543 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(568 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(593 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness (468, 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(493 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(518 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(543 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(568 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(593 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP2 },
 
                  //LRDN-FIT  420mm, 480mm, 540mm,  (Left CableExit)  (Step3- 1)
 
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(225, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(200, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(175, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(150, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(125, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(100, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(225, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(200, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(175, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(150, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(125, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(100, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP3_1 },
 
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(220 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(270 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(320 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(370 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(420 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(470 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(220 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(270 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(320 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(370 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(420 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(470 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP3_1 },
 
                  ////LRDN-FIT  420mm, 480mm, 540mm,  (Left CableExit)  (Step3- 2)
 
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(350 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(325 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(300 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(275 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(250 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(225 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(350 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(325 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(300 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(275 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(250 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(225 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP3_2 },
 
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(220,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(270,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(320,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(370,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(420,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(470,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(220,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(270,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(320,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(370,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(420,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(470,90,0,0), LightbarSeriesKey = SeriesKey.LRDN, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP3_2 },
 
 
                  ////LRDN-FIT  420mm, 480mm, 540mm,  (Left CableExit)
                  ///
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(253 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(228 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(203 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(178 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(153 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(128 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(253 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(228 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(203 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(178 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(153 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(128 , 196 , 0, 0  ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP2 },
 
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness (468, 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(493 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(518 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(543 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(568 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(593 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness (468, 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(493 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(518 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(543 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(568 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(593 , 196 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP2 },
 
                  //LRDN-FIT  420mm, 480mm, 540mm,  (Left CableExit)  (Step3- 1)
 
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(225, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(200, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(175, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(150, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(125, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(100, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(225, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(200, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(175, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(150, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(125, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(100, 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP3_1 },
 
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(220 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(270 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(320 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(370 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(420 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP3_1 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(470 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(220 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(270 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(320 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(370 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(420 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP3_1 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(470 , 0 , 0, 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP3_1 },
 
                  ////LRDN-FIT  420mm, 480mm, 540mm,  (Left CableExit)  (Step3- 2)
 
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(350 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(325 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(300 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(275 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(250 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(225 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(350 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(325 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(300 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(275 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(250 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheLeft, ImageLocation=new Thickness(225 , 90, 0 , 0 ), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP3_2 },
 
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(220,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L42", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(270,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(320,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(370,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L60", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(420,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L66", SoftwareStep = softwareStep.STEP3_2 },
-                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(470,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLegnthID = "L72", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(220,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L42", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(270,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L48", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(320,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L54", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(370,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L60", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(420,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L66", SoftwareStep = softwareStep.STEP3_2 },
+                 new CableExit() { Cable = cable.TheRight, ImageLocation=new Thickness(470,90,0,0), LightbarSeriesKey = SeriesKey.LRDN_FIT_PLUS, LightbarLengthID = "L72", SoftwareStep = softwareStep.STEP3_2 },
 
 
              };
@@ -201,7 +201,7 @@ namespace LightbarSetting.Models
         /// <summary>
         /// Uses the same length ID form as the table, for example "L48".
         /// </summary>
-        public string LightbarLegnthID { get; set; }
+        public string LightbarLengthID { get; set; }
 
 
 

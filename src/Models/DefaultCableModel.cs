@@ -7,7 +7,7 @@ namespace LightbarSetting.Models
         /// Hands out the shared collection itself, so a caller that edits it changes the list every
         /// later caller of this instance sees.
         /// </summary>
-        public ObservableCollection<DefaultCable> GetDefaultCableeData() { return _DefaultCable; }
+        public ObservableCollection<DefaultCable> GetDefaultCableData() { return _DefaultCable; }
         private ObservableCollection<DefaultCable> _DefaultCable = new ObservableCollection<DefaultCable>()
         {
            new DefaultCable(){ Cable = DefaultCable.cable.TheLeft,ShowName = "FROM THE LEFT"},

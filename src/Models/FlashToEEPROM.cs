@@ -33,8 +33,8 @@ namespace LightbarSetting.Models
 
         //紀錄LH狀況
         public int LHStatus; //LH開啟狀態
-        public int FlashPatten; //閃爍樣式 ex:escort
-        public int Parse; //車寬
+        public int FlashPattern; //閃爍樣式 ex:escort
+        public int Phase; //相位
         public int Delay; //延遲
         public int TAData; //修正值(TC用)
         public int Color; //顏色

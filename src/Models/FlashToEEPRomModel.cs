@@ -65,7 +65,7 @@ namespace LightbarSetting.Models
             #region TAMapping
             // Must run before the light-head loops, because SetAct_FWUse reads TA data from
             // _TAMapping.
-            CreatTAMapping();
+            CreateTAMapping();
 
             #endregion
             //EEPRom Light Head List:115
@@ -123,7 +123,7 @@ namespace LightbarSetting.Models
         /// <summary>
         /// TA count rule
         /// </summary>
-        private void CreatTAMapping()
+        private void CreateTAMapping()
         {
             double Index = 0;
             string TAName = string.Empty;
@@ -131,8 +131,8 @@ namespace LightbarSetting.Models
             var lblActLightFrontTA = _Wire.LightheadActionSetData.Where(o => o.LHObjName.Contains("LightFront") && o.LHFlash != null && o.LHFlash.FlashType.Equals(FlashType.TA));
             var lblActLightRearTA = _Wire.LightheadActionSetData.Where(o => o.LHObjName.Contains("LightRear") && o.LHFlash != null && o.LHFlash.FlashType.Equals(FlashType.TA));
 
-            double lblActLightFrontTACount = lblActLightFrontTA.Sum(o => o.LighScore);
-            double lblActLightRearTACount = lblActLightRearTA.Sum(o => o.LighScore);
+            double lblActLightFrontTACount = lblActLightFrontTA.Sum(o => o.LightScore);
+            double lblActLightRearTACount = lblActLightRearTA.Sum(o => o.LightScore);
 
             if (lblActLightRearTACount > 0)
             {
@@ -203,11 +203,11 @@ namespace LightbarSetting.Models
             // index. Otherwise the index advances by the exact score.
             if (_Wire.WireTAScore_L017 % 1 > 0)
             {
-                Index = Index + Math.Ceiling(lightheadActionSet.LighScore);
+                Index = Index + Math.Ceiling(lightheadActionSet.LightScore);
             }
             else
             {
-                Index = Index + lightheadActionSet.LighScore;
+                Index = Index + lightheadActionSet.LightScore;
             }
 
             return TAHex;
@@ -248,17 +248,17 @@ namespace LightbarSetting.Models
                     return true;
                 _LHEEPRom.Name = Temp_LightheadActionSet.LHObjName;
                 _LHEEPRom.LHStatus = Temp_LightheadActionSet.LHFlash != null ? (int)Temp_LightheadActionSet.LHFlash.FlashType : 0;
-                _LHEEPRom.FlashPatten = Temp_LightheadActionSet.LHFlash != null ? Convert.ToInt32(Temp_LightheadActionSet.LHFlash.Hex, 16) : 0;
+                _LHEEPRom.FlashPattern = Temp_LightheadActionSet.LHFlash != null ? Convert.ToInt32(Temp_LightheadActionSet.LHFlash.Hex, 16) : 0;
                 // Status 4 is read here as TA. Its pattern is cleared and the mapped TA value is
                 // used instead. A missing mapping (0) turns the head off.
                 if (_LHEEPRom.LHStatus.Equals(4))
                 {
-                    _LHEEPRom.FlashPatten = 0;
+                    _LHEEPRom.FlashPattern = 0;
                     _LHEEPRom.TAData = FindTAHex(Temp_LightheadActionSet.LHObjName);
                     if (_LHEEPRom.TAData.Equals(0)) _LHEEPRom.LHStatus = 0;
                 }
 
-                _LHEEPRom.Parse = Temp_LightheadActionSet.LHGroup != null ? Convert.ToInt32(Temp_LightheadActionSet.LHGroup.Hex, 16) : 0;
+                _LHEEPRom.Phase = Temp_LightheadActionSet.LHGroup != null ? Convert.ToInt32(Temp_LightheadActionSet.LHGroup.Hex, 16) : 0;
                 // LHDelay is divided by 10 using integer division, so 45 becomes 4.
                 _LHEEPRom.Delay = Temp_LightheadActionSet.LHDelay != null ? Convert.ToInt32(Temp_LightheadActionSet.LHDelay) / 10 : 0;
                 _LHEEPRom.Color = Temp_LightheadActionSet.ColorPlayOrder != null ? Convert.ToInt32(Temp_LightheadActionSet.ColorPlayOrder.Hex, 16) : 0;

@@ -34,7 +34,7 @@ namespace LightbarSetting.Models
     class BarPattern
     {
         public BarFlash BarFlashName { get; set; }
-        public BarLamp BarLampCont { get; set; }
+        public BarLamp BarLampCount { get; set; }
         public LH_Pattern Pattern { get; set; }
 
         public Phase_Group Phase { get; set; }

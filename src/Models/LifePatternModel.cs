@@ -15,32 +15,32 @@ namespace LightbarSetting.Models
         /// </summary>
         private ObservableCollection<LifePattern> _LifePattern = new ObservableCollection<LifePattern>()
         {
-            new LifePattern(){LifePatternName="All Pulsing",LHData=_LifePatternDate_NoOffset},
-            new LifePattern(){LifePatternName="Clockwise Pulsing Chaser",LHData=_LifePatternDate_LSQR},//顺时针脉冲闪烁
-            new LifePattern(){LifePatternName="Anti-Clockwise Pulsing Chaser",LHData=_LifePatternDate_LSQL},//逆时针脉冲闪烁
-            new LifePattern(){LifePatternName="All Pulsing Fast",LHData=_LifePatternDate_NoOffset},
-            new LifePattern(){LifePatternName="Clockwise Pulsing Chaser Fast",LHData=_LifePatternDate_LFSR},
-            new LifePattern(){LifePatternName="Anti-Clockwise Pulsing Chaser Fast",LHData=_LifePatternDate_LFSL},
-            new LifePattern(){LifePatternName="Clockwise Pulsing Scan Fast",LHData=_LifePatternDate_LCFR},
-            new LifePattern(){LifePatternName="Anti-Clockwise Pulsing Scan Fast",LHData=_LifePatternDate_LCFL},
-            new LifePattern(){LifePatternName="Clockwise Pulsing Scan",LHData=_LifePatternDate_LCSR},
-            new LifePattern(){LifePatternName="Anti-Clockwise Pulsing Scan",LHData=_LifePatternDate_LCSL},
-            new LifePattern(){LifePatternName="Split Pulsing Chaser Fast",LHData=_LifePatternDate_INOUT},
-            new LifePattern(){LifePatternName="Split Pulsing Chaser",LHData=_LifePatternDate_LSIO},
-            new LifePattern(){LifePatternName="Split Pulsing Scan",LHData=_LifePatternDate_INOUT},
-            new LifePattern(){LifePatternName="Split Pulsing Scan Fast",LHData=_LifePatternDate_INOUT},
-            new LifePattern(){LifePatternName="In-Out Pulsing Scan Wig-Wag",LHData=_LifePatternDate_LCSIOI},
-            new LifePattern(){LifePatternName="In-Out Pulsing Scan Wig-Wag_L12",LHData=_LifePatternDate_LCSIOI_L12},
-            new LifePattern(){LifePatternName="In-Out Pulsing Scan Wig-Wag_L8",LHData=_LifePatternDate_LCSIOI_L8},
-            new LifePattern(){LifePatternName="In-Out Pulsing Scan Wig-Wag_L6",LHData=_LifePatternDate_LCSIOI_L6},
+            new LifePattern(){LifePatternName="All Pulsing",LHData=_LifePatternData_NoOffset},
+            new LifePattern(){LifePatternName="Clockwise Pulsing Chaser",LHData=_LifePatternData_LSQR},//顺时针脉冲闪烁
+            new LifePattern(){LifePatternName="Anti-Clockwise Pulsing Chaser",LHData=_LifePatternData_LSQL},//逆时针脉冲闪烁
+            new LifePattern(){LifePatternName="All Pulsing Fast",LHData=_LifePatternData_NoOffset},
+            new LifePattern(){LifePatternName="Clockwise Pulsing Chaser Fast",LHData=_LifePatternData_LFSR},
+            new LifePattern(){LifePatternName="Anti-Clockwise Pulsing Chaser Fast",LHData=_LifePatternData_LFSL},
+            new LifePattern(){LifePatternName="Clockwise Pulsing Scan Fast",LHData=_LifePatternData_LCFR},
+            new LifePattern(){LifePatternName="Anti-Clockwise Pulsing Scan Fast",LHData=_LifePatternData_LCFL},
+            new LifePattern(){LifePatternName="Clockwise Pulsing Scan",LHData=_LifePatternData_LCSR},
+            new LifePattern(){LifePatternName="Anti-Clockwise Pulsing Scan",LHData=_LifePatternData_LCSL},
+            new LifePattern(){LifePatternName="Split Pulsing Chaser Fast",LHData=_LifePatternData_INOUT},
+            new LifePattern(){LifePatternName="Split Pulsing Chaser",LHData=_LifePatternData_LSIO},
+            new LifePattern(){LifePatternName="Split Pulsing Scan",LHData=_LifePatternData_INOUT},
+            new LifePattern(){LifePatternName="Split Pulsing Scan Fast",LHData=_LifePatternData_INOUT},
+            new LifePattern(){LifePatternName="In-Out Pulsing Scan Wig-Wag",LHData=_LifePatternData_LCSIOI},
+            new LifePattern(){LifePatternName="In-Out Pulsing Scan Wig-Wag_L12",LHData=_LifePatternData_LCSIOI_L12},
+            new LifePattern(){LifePatternName="In-Out Pulsing Scan Wig-Wag_L8",LHData=_LifePatternData_LCSIOI_L8},
+            new LifePattern(){LifePatternName="In-Out Pulsing Scan Wig-Wag_L6",LHData=_LifePatternData_LCSIOI_L6},
         };
         /// <summary>
         /// Static, so all LifePatternModel instances share these lists and any change to their
         /// items.
         /// </summary>
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_NoOffset;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LSQR;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LSQL;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_NoOffset;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LSQR;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LSQL;
 
         public LifePatternModel()
         {
@@ -83,7 +83,7 @@ namespace LightbarSetting.Models
             listloc.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "0" });
             listloc.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "0" });
             listloc.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "0" });
-            _LifePatternDate_NoOffset = listloc;
+            _LifePatternData_NoOffset = listloc;
 
 
 
@@ -121,7 +121,7 @@ namespace LightbarSetting.Models
             lists1.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "66" });
             lists1.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "69" });
            
-            _LifePatternDate_LSQR = lists1;
+            _LifePatternData_LSQR = lists1;
 
 
 
@@ -157,7 +157,7 @@ namespace LightbarSetting.Models
             lists2.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "72" });
             lists2.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "69" });
 
-            _LifePatternDate_LSQL = lists2;
+            _LifePatternData_LSQL = lists2;
 
 
             // Same shape as the clockwise pulsing chaser, but with steps of 1 instead of 3.
@@ -190,7 +190,7 @@ namespace LightbarSetting.Models
             list_LFS1.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "21" });
             list_LFS1.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "22" });
             list_LFS1.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "23" });
-            _LifePatternDate_LFSR = list_LFS1;
+            _LifePatternData_LFSR = list_LFS1;
 
             // Step-1 mirror of the table above. Rear01 is 0 and Corner04 is 10. Alley02 is 10 and
             // Corner01 is 22. Corner03 is 24, the highest value.
@@ -221,7 +221,7 @@ namespace LightbarSetting.Models
             list_LFS2.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "0" });
             list_LFS2.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "24" });
             list_LFS2.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "23" });
-            _LifePatternDate_LFSL = list_LFS2;
+            _LifePatternData_LFSL = list_LFS2;
 
 
             // Offsets are identical to the clockwise fast chaser table, entry for entry. Only the
@@ -253,7 +253,7 @@ namespace LightbarSetting.Models
             list_LCS1.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "21" });
             list_LCS1.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "22" });
             list_LCS1.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "23" });
-            _LifePatternDate_LCSR= list_LCS1;
+            _LifePatternData_LCSR= list_LCS1;
 
 
             // Offsets are identical to the anti-clockwise fast chaser table, entry for entry.
@@ -284,7 +284,7 @@ namespace LightbarSetting.Models
             list_LCS2.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "0" });
             list_LCS2.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "24" });
             list_LCS2.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "23" });
-            _LifePatternDate_LCSL = list_LCS2;
+            _LifePatternData_LCSL = list_LCS2;
 
             // Also identical to the step-1 clockwise tables above. It is a separate list object,
             // so edits to it do not reach them.
@@ -315,7 +315,7 @@ namespace LightbarSetting.Models
             list_LCF1.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "21" });
             list_LCF1.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "22" });
             list_LCF1.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "23" });
-            _LifePatternDate_LCFR= list_LCF1;
+            _LifePatternData_LCFR= list_LCF1;
 
             // Also identical to the step-1 anti-clockwise tables above, held as its own list.
             ObservableCollection<LifePatternLightSort> list_LCF2 = new ObservableCollection<LifePatternLightSort>();
@@ -345,7 +345,7 @@ namespace LightbarSetting.Models
             list_LCF2.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "0" });
             list_LCF2.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "24" });
             list_LCF2.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "23" });
-            _LifePatternDate_LCFL = list_LCF2;
+            _LifePatternData_LCFL = list_LCF2;
 
 
             // Split pattern. Front06/Front05 and Rear06/Rear05 both start at 0. Offsets grow by 3
@@ -378,7 +378,7 @@ namespace LightbarSetting.Models
             list_LSIO1.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "12" });
             list_LSIO1.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "15" });
             list_LSIO1.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "18" });
-            _LifePatternDate_LSIO = list_LSIO1;
+            _LifePatternData_LSIO = list_LSIO1;
 
             // Same split layout as the table above, but with steps of 1. The centres are 0, the
             // corners are 5 and the alleys are 6. Three patterns share this list.
@@ -409,7 +409,7 @@ namespace LightbarSetting.Models
             list_INOUT.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "4" });
             list_INOUT.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "5" });
             list_INOUT.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "6" });
-            _LifePatternDate_INOUT = list_INOUT;
+            _LifePatternData_INOUT = list_INOUT;
 
             // In-out wig-wag with steps of 20. The centre pairs are 0, the corners are 100 and the
             // alleys are 120. The table is symmetric about both the front and rear centres.
@@ -440,7 +440,7 @@ namespace LightbarSetting.Models
             list_LCSIOI.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "80" });
             list_LCSIOI.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "100" });
             list_LCSIOI.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "120" });
-            _LifePatternDate_LCSIOI = list_LCSIOI;
+            _LifePatternData_LCSIOI = list_LCSIOI;
 
 
             // 12-head variant. It adds Front12/Front11 and Rear12/Rear11, giving 30 entries. The
@@ -479,7 +479,7 @@ namespace LightbarSetting.Models
             list_LCSIOI_L12.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "100" });
             list_LCSIOI_L12.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "120" });
             list_LCSIOI_L12.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "140" });
-            _LifePatternDate_LCSIOI_L12 = list_LCSIOI_L12;
+            _LifePatternData_LCSIOI_L12 = list_LCSIOI_L12;
             
             // 8-head variant. Front10/Front09 and Rear10/Rear09 are left out, giving 22 entries.
             // LHSort keeps the 26-head numbering, so values 3, 4, 15 and 16 are absent. The centre
@@ -508,7 +508,7 @@ namespace LightbarSetting.Models
             list_LCSIOI_L8.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "60" });
             list_LCSIOI_L8.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "80" });
             list_LCSIOI_L8.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "100" });
-            _LifePatternDate_LCSIOI_L8 = list_LCSIOI_L8;
+            _LifePatternData_LCSIOI_L8 = list_LCSIOI_L8;
 
 
             // 6-head variant with 18 entries. Front10..Front07 and Rear10..Rear07 are left out, so
@@ -533,29 +533,29 @@ namespace LightbarSetting.Models
             list_LCSIOI_L6.Add(new LifePatternLightSort { LHName = "LightRear01", LHSort = "24", OffSet = "40" });
             list_LCSIOI_L6.Add(new LifePatternLightSort { LHName = "LightCorner03", LHSort = "25", OffSet = "60" });
             list_LCSIOI_L6.Add(new LifePatternLightSort { LHName = "LightAlley01", LHSort = "26", OffSet = "80" });
-            _LifePatternDate_LCSIOI_L6 = list_LCSIOI_L6;
+            _LifePatternData_LCSIOI_L6 = list_LCSIOI_L6;
 
         }
         /// <summary>
         /// These fields are filled only by the static constructor above. Although they are declared
         /// below it, they are initialized before the instance list reads them.
         /// </summary>
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LCSL;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LCSR;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LCSL;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LCSR;
 
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LFSL;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LFSR;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LFSL;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LFSR;
 
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LCFL;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LCFR;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LCFL;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LCFR;
 
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LSIO;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_INOUT;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LSIO;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_INOUT;
 
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LCSIOI;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LCSIOI_L12;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LCSIOI_L8;
-        private static ObservableCollection<LifePatternLightSort> _LifePatternDate_LCSIOI_L6;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LCSIOI;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LCSIOI_L12;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LCSIOI_L8;
+        private static ObservableCollection<LifePatternLightSort> _LifePatternData_LCSIOI_L6;
 
 
         /// <summary>

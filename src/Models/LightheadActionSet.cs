@@ -13,7 +13,7 @@ namespace LightbarSetting.Models
         /// <summary>
         /// Defaults to 1 rather than 0, so a new set carries a unit score until one is assigned.
         /// </summary>
-        private Double _LighScore = 1;
+        private Double _LightScore = 1;
         private string _ShortLightGroup = string.Empty;
         private string _LHObjName;
         private ColorPlayOrder _ColorPlayOrder;
@@ -85,18 +85,18 @@ namespace LightbarSetting.Models
         }
 
         /// <summary>
-        /// Unlike the other members, LighScore and ShortLightGroup set their fields directly and
+        /// Unlike the other members, LightScore and ShortLightGroup set their fields directly and
         /// raise no change notification, so bound views will not see updates to them.
         /// </summary>
-        public Double LighScore
+        public Double LightScore
         {
             get
             {
-                return _LighScore;
+                return _LightScore;
             }
             set
             {
-                _LighScore = value;
+                _LightScore = value;
             }
         }
         /// <summary>

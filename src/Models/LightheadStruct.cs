@@ -39,9 +39,9 @@ namespace LightbarSetting.Models
         private Brush _BgColor;
         private string _ColorName;
         /// <summary>
-        /// Same default of 1 as LightheadActionSet.LighScore.
+        /// Same default of 1 as LightheadActionSet.LightScore.
         /// </summary>
-        private Double _LighScore = 1;
+        private Double _LightScore = 1;
         /// <summary>
         /// Empty string rather than null, matching LightheadActionSet.
         /// </summary>
@@ -264,15 +264,15 @@ namespace LightbarSetting.Models
                 _IsDisplay = value;
             }
         }
-        public double LighScore
+        public double LightScore
         {
             get
             {
-                return _LighScore;
+                return _LightScore;
             }
             set
             {
-                _LighScore = value;
+                _LightScore = value;
             }
         }
         public string ShortLightGroup

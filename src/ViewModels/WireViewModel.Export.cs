@@ -87,7 +87,7 @@ namespace LightbarSetting.ViewModels
                         CheckBox chkOutput = (CheckBox)values[4];
                         CheckBox chkOverview = (CheckBox)values[5];
                         RadioButton rdoCollapsed = (RadioButton)values[6];
-                        RadioButton rdoExpend = (RadioButton)values[7];
+                        RadioButton rdoExpanded = (RadioButton)values[7];
 
                         // The temporary folder depends on the process working directory, not the
                         // executable folder.
@@ -366,7 +366,7 @@ namespace LightbarSetting.ViewModels
                                     foreach (var w in Wire.OrderBy(o => o.WireSeq))
                                     {
                                         AddText(doc, $" ▪ {w.WireColor}{w.WireName}", "Arial", 12, false, false, false, 0, 14);
-                                        if (rdoExpend.IsChecked.Value)
+                                        if (rdoExpanded.IsChecked.Value)
                                         {
                                             // The wire with WireID "PS", and a wire with no head
                                             // set, get only their heading line, with no action

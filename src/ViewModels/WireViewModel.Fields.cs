@@ -153,7 +153,7 @@ namespace LightbarSetting.ViewModels
         private void SetConfig(int lightCount) { LightbarPreview.SetConfig(lightCount); }
         private void SetWire(int wire, int taPattern, int barPattern, int priority, int taNum, int dim, int trigger) { LightbarPreview.SetWire(wire, taPattern, barPattern, priority, taNum, dim, trigger); }
         private void SetVRWire(int x, int y) { LightbarPreview.SetVRWire(x, y); }
-        private void SetLHPatten(int wire, int index, int lhStatus, int flashPatten, int parse, int delay, int taData, int color) { LightbarPreview.SetLHPatten(wire, index, lhStatus, flashPatten, parse, delay, taData, color); }
+        private void SetLHPatten(int wire, int index, int lhStatus, int flashPattern, int phase, int delay, int taData, int color) { LightbarPreview.SetLHPatten(wire, index, lhStatus, flashPattern, phase, delay, taData, color); }
         private void ReSet() { LightbarPreview.ReSet(); }
         #endregion
 

@@ -46,10 +46,10 @@ namespace LightbarSetting.ViewModels
                     vrWire = "W9";
                     break;
                 }
-                // WireX and WireY are hex strings; the parsed value goes through ChangeWireSrotNo,
+                // WireX and WireY are hex strings; the parsed value goes through ChangeWireSlotNo,
                 // and a negative result skips the VR wire handling below.
-                int intXMin = ChangeWireSrotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireX, 16));
-                int intYMin = ChangeWireSrotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireY, 16));
+                int intXMin = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireX, 16));
+                int intYMin = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireY, 16));
                 if (intXMin > -1 && intYMin > -1)
                 {
                     string wX = "W"+intXMin.ToString();
@@ -298,7 +298,7 @@ namespace LightbarSetting.ViewModels
                         .FirstOrDefault(o => o.Name.Equals("lblActLightFront" + i.ToString().PadLeft(2, '0')));
                     if (model != null)
                     {
-                        SetLHPatten(wire, index, model.LHStatus, model.FlashPatten, model.Parse, model.Delay, model.TAData, model.Color);
+                        SetLHPatten(wire, index, model.LHStatus, model.FlashPattern, model.Phase, model.Delay, model.TAData, model.Color);
                     }
                 }
                 // Front 06 to 10 map to positions 10 to 14.
@@ -310,7 +310,7 @@ namespace LightbarSetting.ViewModels
                         .FirstOrDefault(o => o.Name.Equals("lblActLightFront" + i.ToString().PadLeft(2, '0')));
                     if (model != null)
                     {
-                        SetLHPatten(wire, index, model.LHStatus, model.FlashPatten, model.Parse, model.Delay, model.TAData, model.Color);
+                        SetLHPatten(wire, index, model.LHStatus, model.FlashPattern, model.Phase, model.Delay, model.TAData, model.Color);
                     }
                 }
                 //Rear
@@ -322,7 +322,7 @@ namespace LightbarSetting.ViewModels
                         .FirstOrDefault(o => o.Name.Equals("lblActLightRear" + i.ToString().PadLeft(2, '0')));
                     if (model != null)
                     {
-                        SetLHPatten(wire, index, model.LHStatus, model.FlashPatten, model.Parse, model.Delay, model.TAData, model.Color);
+                        SetLHPatten(wire, index, model.LHStatus, model.FlashPattern, model.Phase, model.Delay, model.TAData, model.Color);
                     }
                 }
                 // Rear 06 to 10 map to positions 30 to 34.
@@ -334,7 +334,7 @@ namespace LightbarSetting.ViewModels
                         .FirstOrDefault(o => o.Name.Equals("lblActLightRear" + i.ToString().PadLeft(2, '0')));
                     if (model != null)
                     {
-                        SetLHPatten(wire, index, model.LHStatus, model.FlashPatten, model.Parse, model.Delay, model.TAData, model.Color);
+                        SetLHPatten(wire, index, model.LHStatus, model.FlashPattern, model.Phase, model.Delay, model.TAData, model.Color);
                     }
                 }
                 //Corner
@@ -362,7 +362,7 @@ namespace LightbarSetting.ViewModels
                         .FirstOrDefault(o => o.Name.Equals("lblActLightCorner" + i.ToString().PadLeft(2, '0')));
                     if (model != null)
                     {
-                        SetLHPatten(wire, index, model.LHStatus, model.FlashPatten, model.Parse, model.Delay, model.TAData, model.Color);
+                        SetLHPatten(wire, index, model.LHStatus, model.FlashPattern, model.Phase, model.Delay, model.TAData, model.Color);
                     }
                 }
                 //Alley
@@ -383,7 +383,7 @@ namespace LightbarSetting.ViewModels
                         .FirstOrDefault(o => o.Name.Equals("lblActLightAlley" + i.ToString().PadLeft(2, '0')));
                     if (model != null)
                     {
-                        SetLHPatten(wire, index, model.LHStatus, model.FlashPatten, model.Parse, model.Delay, model.TAData, model.Color);
+                        SetLHPatten(wire, index, model.LHStatus, model.FlashPattern, model.Phase, model.Delay, model.TAData, model.Color);
                     }
                 }
                 //ExternalTD
@@ -411,7 +411,7 @@ namespace LightbarSetting.ViewModels
                         .FirstOrDefault(o => o.Name.Equals("lblActLightExternalTD" + i.ToString().PadLeft(2, '0')));
                     if (model != null)
                     {
-                        SetLHPatten(wire, index, model.LHStatus, model.FlashPatten, model.Parse, model.Delay, model.TAData, model.Color);
+                        SetLHPatten(wire, index, model.LHStatus, model.FlashPattern, model.Phase, model.Delay, model.TAData, model.Color);
                     }
                 }
                 //ExternalA
@@ -431,7 +431,7 @@ namespace LightbarSetting.ViewModels
                         .FirstOrDefault(o => o.Name.Equals("lblActLightExternalA" + i.ToString().PadLeft(2, '0')));
                     if (model != null)
                     {
-                        SetLHPatten(wire, index, model.LHStatus, model.FlashPatten, model.Parse, model.Delay, model.TAData, model.Color);
+                        SetLHPatten(wire, index, model.LHStatus, model.FlashPattern, model.Phase, model.Delay, model.TAData, model.Color);
                     }
                 }
             }

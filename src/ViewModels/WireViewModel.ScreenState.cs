@@ -274,7 +274,7 @@ namespace LightbarSetting.ViewModels
                 if (threadCDC == null || !threadCDC.IsAlive)
                 {
                     bThreadCDCStop = false;
-                    threadCDC = new Thread(CheckDrviceConnecting);
+                    threadCDC = new Thread(CheckDeviceConnecting);
                     threadCDC.Start();
                 }
             }
@@ -286,7 +286,7 @@ namespace LightbarSetting.ViewModels
         /// <summary>
         /// 檢查連線狀態
         /// </summary>
-        private void CheckDrviceConnecting()
+        private void CheckDeviceConnecting()
         {
             try
             {
@@ -319,7 +319,7 @@ namespace LightbarSetting.ViewModels
             }
             catch (Exception E)
             {
-                log.Error("CheckDrviceConnecting " + E.ToString());
+                log.Error("CheckDeviceConnecting " + E.ToString());
             }
         }
         #endregion
@@ -337,7 +337,7 @@ namespace LightbarSetting.ViewModels
             // second image, whatever step was passed. When no row matches, the earlier visibility
             // and margin values stay as they were.
             var selImg = cableExitMod.GetDefaultCableExitData().
-                Where(x => x.LightbarSeriesKey == SeriesKey && x.LightbarLegnthID == LengthID && x.Cable == Cable && x.SoftwareStep == _softwareStep).
+                Where(x => x.LightbarSeriesKey == SeriesKey && x.LightbarLengthID == LengthID && x.Cable == Cable && x.SoftwareStep == _softwareStep).
                 FirstOrDefault();
             if (selImg != null)
             {
@@ -350,7 +350,7 @@ namespace LightbarSetting.ViewModels
             }
 
             var selImg2 = cableExitMod.GetDefaultCableExitData().
-               Where(x => x.LightbarSeriesKey == SeriesKey && x.LightbarLegnthID == LengthID && x.Cable == Cable && x.SoftwareStep == CableExit.softwareStep.STEP3_2).
+               Where(x => x.LightbarSeriesKey == SeriesKey && x.LightbarLengthID == LengthID && x.Cable == Cable && x.SoftwareStep == CableExit.softwareStep.STEP3_2).
                FirstOrDefault();
             if (selImg2 != null)
             {

@@ -311,7 +311,7 @@ namespace LightbarSetting.ViewModels
         /// <summary>
         /// The slider path applies LHDelay directly and does no rounding of its own.
         /// </summary>
-        public ICommand SilderInputLHDelayCmd
+        public ICommand SliderInputLHDelayCmd
         {
             get
             {

@@ -207,13 +207,13 @@ namespace LightbarSetting.ViewModels
                 return new RelayCommand((param) =>
                 {
                     try {
-                        string ReCordColorOrder = string.Empty;
+                        string RecordColorOrder = string.Empty;
                         // The parameter must be an object array holding the canvas and then the
                         // radio button. The radio button's content is the colour play order name.
                         object[] array = (object[])param;
                         Canvas cv = (Canvas)array[0];
                         RadioButton rdo = (RadioButton)array[1];
-                        ReCordColorOrder = rdo.Content.ToString();
+                        RecordColorOrder = rdo.Content.ToString();
 
                         if (cv == null)
                             return;
@@ -323,7 +323,7 @@ namespace LightbarSetting.ViewModels
                         // All colour option flags are cleared first, then only the chosen order is
                         // marked.
                         CleanColorOrderOption();
-                        var oColorPlayOrder = ColorPlayOrderData.Where(x => x.ColorOrderName == ReCordColorOrder).FirstOrDefault();
+                        var oColorPlayOrder = ColorPlayOrderData.Where(x => x.ColorOrderName == RecordColorOrder).FirstOrDefault();
                         if (oColorPlayOrder != null)
                         {
                             oColorPlayOrder.SelFlag = true;
@@ -379,7 +379,7 @@ namespace LightbarSetting.ViewModels
         /// slot back into a wire number. LRDN_FIT_PLUS keeps the number. Any other series returns
         /// 0, and an exception returns -1.
         /// </summary>
-        int ChangeWireSrotNo(SeriesKey seriesKey, int original)
+        int ChangeWireSlotNo(SeriesKey seriesKey, int original)
         {
             int result = 0;
             try
@@ -406,7 +406,7 @@ namespace LightbarSetting.ViewModels
             }
             catch (Exception ex)
             {
-                log.Error("ChangeWireSrotNo " + ex.ToString());
+                log.Error("ChangeWireSlotNo " + ex.ToString());
                 result = -1;
             }
             return result;
@@ -470,12 +470,12 @@ namespace LightbarSetting.ViewModels
                         // The wire number is the WireID with "W" removed, for example "W12" gives
                         // 12. It is remapped for the series and written as two uppercase hex
                         // digits, so 12 becomes "0C".
-                        VWData.WireX = ChangeWireSrotNo(SelSeries.SeriesKey, Convert.ToInt32(_Wire_FWx.WireID.Replace("W", ""))).ToString("X2");
+                        VWData.WireX = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(_Wire_FWx.WireID.Replace("W", ""))).ToString("X2");
                     }
                     if (ConfigSelectedWireY != null) {
                         var _Wire_BWx = VLWire.Where(x => x.WireName == ConfigSelectedWireY.WireName).FirstOrDefault();
                         _Wire_BWx.EnableInInputWires = false;
-                        VWData.WireY = ChangeWireSrotNo(SelSeries.SeriesKey, Convert.ToInt32(_Wire_BWx.WireID.Replace("W", ""))).ToString("X2");
+                        VWData.WireY = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(_Wire_BWx.WireID.Replace("W", ""))).ToString("X2");
                     }
                     // IsEnable is "01" only when both X and Y have a value, otherwise "00".
                     if ((VWData.WireX != null) && (VWData.WireY != null))
@@ -512,7 +512,7 @@ namespace LightbarSetting.ViewModels
                     // "06" under LR1_FIT gives 9 - 6 = 3, and the wire looked up is "W3". A null
                     // WireX parses to 0 and maps to 9, or to 0 under LRDN_FIT_PLUS, where no wire
                     // is found and X is left unpicked.
-                    TempWireX_Index = ChangeWireSrotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireX, 16));
+                    TempWireX_Index = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireX, 16));
                     if (TempWireX_Index != -1)
                     {
                         ConfigSelectedWireX = VLWire.Where(x => x.WireID == "W" + TempWireX_Index.ToString()).FirstOrDefault();
@@ -523,7 +523,7 @@ namespace LightbarSetting.ViewModels
                     {
                         ConfigSelectedWireY.EnableInInputWires = true;
                     }
-                    TempWireY_Index = ChangeWireSrotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireY, 16));
+                    TempWireY_Index = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireY, 16));
                     if (TempWireY_Index != -1)
                     {
                         ConfigSelectedWireY = VLWire.Where(x => x.WireID == "W" + TempWireY_Index.ToString()).FirstOrDefault();

@@ -42,9 +42,9 @@ namespace LightbarSetting.Preview
             VirtualWire = new[] { x, y };
         }
 
-        public static void SetLHPatten(int wire, int index, int lhStatus, int flashPatten, int parse, int delay, int taData, int color)
+        public static void SetLHPatten(int wire, int index, int lhStatus, int flashPattern, int phase, int delay, int taData, int color)
         {
-            Heads[(wire, index)] = new[] { lhStatus, flashPatten, parse, delay, taData, color };
+            Heads[(wire, index)] = new[] { lhStatus, flashPattern, phase, delay, taData, color };
         }
 
         public static void ReSet()

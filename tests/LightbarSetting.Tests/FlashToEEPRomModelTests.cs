@@ -51,13 +51,13 @@ namespace LightbarSetting.Tests
                 new object[] { e1.WireID, e1.Priority, e1.Dim, e1.BarPattern, e1.TAPattern, e1.TANum });
             var f1 = e1.LHList[0];
             Assert.Equal(new[] { (int)FlashType.Flash, 0x05, 4, 4, 4 },
-                new[] { f1.LHStatus, f1.FlashPatten, f1.Parse, f1.Delay, f1.Color });
+                new[] { f1.LHStatus, f1.FlashPattern, f1.Phase, f1.Delay, f1.Color });
             Assert.Equal(new[] { "lblActLightFront01", "lblActLightFront02", "lblActLightFront03",
                 "lblActLightRear01", "lblActLightRear02", "lblActLightRear03", "lblActLightRear04" },
                 e1.LHList.Select(h => h.Name));
-            Assert.Equal(new[] { 0x97, 0x98 }, e1.LHList.Skip(1).Take(2).Select(h => h.FlashPatten));
+            Assert.Equal(new[] { 0x97, 0x98 }, e1.LHList.Skip(1).Take(2).Select(h => h.FlashPattern));
             Assert.All(e1.LHList.Skip(3), h => Assert.Equal((int)FlashType.TA, h.LHStatus));
-            Assert.All(e1.LHList.Skip(3), h => Assert.Equal(0, h.FlashPatten));
+            Assert.All(e1.LHList.Skip(3), h => Assert.Equal(0, h.FlashPattern));
             Assert.Equal(new[] { 10, 9, 8, 7 }, e1.LHList.Skip(3).Select(h => h.TAData));
 
             var e2 = new FlashToEEPRomModel(w2).UIDataTransformEEPRom();
