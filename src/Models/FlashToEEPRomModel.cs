@@ -249,9 +249,9 @@ namespace LightbarSetting.Models
                 _LHEEPRom.Name = Temp_LightheadActionSet.LHObjName;
                 _LHEEPRom.LHStatus = Temp_LightheadActionSet.LHFlash != null ? (int)Temp_LightheadActionSet.LHFlash.FlashType : 0;
                 _LHEEPRom.FlashPattern = Temp_LightheadActionSet.LHFlash != null ? Convert.ToInt32(Temp_LightheadActionSet.LHFlash.Hex, 16) : 0;
-                // Status 4 is read here as TA. Its pattern is cleared and the mapped TA value is
-                // used instead. A missing mapping (0) turns the head off.
-                if (_LHEEPRom.LHStatus.Equals(4))
+                // A TA head's pattern is cleared and the mapped TA value is used instead. A missing
+                // mapping (0) turns the head off.
+                if (_LHEEPRom.LHStatus.Equals((int)FlashType.TA))
                 {
                     _LHEEPRom.FlashPattern = 0;
                     _LHEEPRom.TAData = FindTAHex(Temp_LightheadActionSet.LHObjName);

@@ -81,8 +81,7 @@ namespace LightbarSetting.Models
         /// </summary>
         public List<PatternCodeSet> GetAllPatternCodeList()
         {
-            List<PatternCodeSet> lstPatternCode = new List<PatternCodeSet>() ;
-            lstPatternCode = new List<PatternCodeSet>(  PatternCodeColorNo1.ToList());
+            List<PatternCodeSet> lstPatternCode = new List<PatternCodeSet>(PatternCodeColorNo1);
             
             for (int i = 0; i < PatternCodeColorNo2.Count(); i++)
             {

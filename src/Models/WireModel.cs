@@ -500,8 +500,6 @@ namespace LightbarSetting.Models
                 wires[i].InputSetData = inputSets;
                
             }
-            // This clears only the local reference. The wires still hold the collection.
-            inputSets = null;
             return wires;
         }
 

@@ -61,7 +61,7 @@ namespace LightbarSetting.ViewModels
         {
             get
             {
-                return new RelayCommand(new Action<object>(async param =>
+                return new RelayCommand(async param =>
                 {
                     try
                     {
@@ -447,7 +447,7 @@ namespace LightbarSetting.ViewModels
                         log.Error("ShowExportFunctions " + ex.ToString());
                     }
 
-                }));
+                });
             }
         }
         private void AddText(Document doc, string text, string fontName = "Arial", int size = 10, bool bold = false, bool italic = false, bool underline = false, int indentation = 0, int lineSpacing = 15)

@@ -103,7 +103,7 @@ namespace LightbarSetting.ViewModels
                                 {
                                     // Action label names map to overview labels by prefix, for
                                     // example "lblActLightFront01" becomes "lblOVLightFront01".
-                                    string name = itemAct.LHObjName.Replace("lblAct", "lblOV");
+                                    string name = itemAct.LHObjName.Replace(lblACT, "lblOV");
                                     Label lblAct = pcnvOv.Children.OfType<Label>().FirstOrDefault(o => o.Name.Equals(name));
                                     if (lblAct != null)
                                     {
@@ -114,7 +114,7 @@ namespace LightbarSetting.ViewModels
                                         lblAct.Tag = new
                                         {
                                             Dim = itemOWire.DimGroupSet,
-                                            LHFlash = (Flash)itemAct.LHFlash
+                                            LHFlash = itemAct.LHFlash
                                         };
                                     }
                                 }

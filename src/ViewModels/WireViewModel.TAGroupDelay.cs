@@ -35,7 +35,7 @@ namespace LightbarSetting.ViewModels
                     {
                         RecordTemplate = DefaultType.type.CU;
                     }
-                    dynamic parameters = (object[])param;
+                    var parameters = (object[])param;
                     Canvas pCnv = (Canvas)parameters[0];
                     RadioButton pRadio = (RadioButton)parameters[1];
                     try
@@ -57,12 +57,12 @@ namespace LightbarSetting.ViewModels
                         if (TAArrow <= 0)
                             return;
 
-                        // On 42 and 48 lengths with TAArrow 2, Solid Chaser is rejected, and the
-                        // selection is cleared so that no TA pattern is applied. ReloadTAFlashCmd
+                        // On 42 and 48 lengths with the Center arrow, Solid Chaser is rejected, and
+                        // the selection is cleared so that no TA pattern is applied. ReloadTAFlashCmd
                         // leaves Solid Chaser out of the list in the same case.
                         if (SelLength.LengthName.Contains("42") || SelLength.LengthName.Contains("48"))
                         {
-                            if (TAArrow == 2 && SelectedTAFlash.Equals("Solid Chaser"))
+                            if (TAArrow == (int)Models.TAArrow.Center && SelectedTAFlash.Equals("Solid Chaser"))
                             {
                                 SelectedTAFlash = null;
                                 return;
@@ -185,14 +185,14 @@ namespace LightbarSetting.ViewModels
             {
                 return new RelayCommand((param) =>
                 {
-                    dynamic parameters = (object[])param;
+                    var parameters = (object[])param;
                     Canvas pCnv = (Canvas)parameters[0];
                     RadioButton pRadio = (RadioButton)parameters[1];
                     try
                     {
                         if (SelLength.LengthName.Contains("42") || SelLength.LengthName.Contains("48"))
                         {
-                            if (TAArrow == 2)
+                            if (TAArrow == (int)Models.TAArrow.Center)
                             {
                                 // Patterns are listed by their English name. Distinct is used
                                 // because the same name can appear in several TA flash entries.
@@ -249,7 +249,7 @@ namespace LightbarSetting.ViewModels
                             {
                                 if (chkBoard.IsChecked == true)
                                 {
-                                    string strCodeName = chkBoard.Name.ToString().Replace("chk", lblACT);
+                                    string strCodeName = chkBoard.Name.Replace("chk", lblACT);
                                     LightheadActionSet ActionSet = new LightheadActionSet();
                                     ActionSet.LHObjName = strCodeName;
                                     // Only the group is set here. The merge in
@@ -350,7 +350,7 @@ namespace LightbarSetting.ViewModels
                     {
                         if (chkBoard.IsChecked == true)
                         {
-                            string strCodeName = chkBoard.Name.ToString().Replace("chk", lblACT);
+                            string strCodeName = chkBoard.Name.Replace("chk", lblACT);
                             LightheadActionSet ActionSet = new LightheadActionSet();
                             ActionSet.LHObjName = strCodeName;
                             // The current LHDelay is applied to every checked head. Unchecked
@@ -495,7 +495,7 @@ namespace LightbarSetting.ViewModels
                 {
                     // Overview checkboxes have the action label name with lblAct replaced by
                     // chkOV.
-                    string strCodeName = Wire[pIWire].LightheadActionSetData[IActionSet].LHObjName.Replace("lblAct", "chkOV");
+                    string strCodeName = Wire[pIWire].LightheadActionSetData[IActionSet].LHObjName.Replace(lblACT, "chkOV");
 
                     LightCheckBox chkOvBoard = pcnvOv.Children.OfType<LightCheckBox>().Where(o => o.Name.Equals(strCodeName)).FirstOrDefault();
                     // A head with no checkbox on the overview canvas gets a null result, so it has

@@ -46,7 +46,7 @@ namespace LightbarSetting.ViewModels
             SelectedLHFlash = null;
             LHDelay = 0;
             SelectedTAFlash = null;
-            TAArrow = 1;
+            TAArrow = (int)Models.TAArrow.Left;
             ActionSelectIdx = 0;
             CodeTriggered = false;
         }
@@ -146,11 +146,9 @@ namespace LightbarSetting.ViewModels
                                     OverviewSelectedWires.Add(Wire[_index - 1]);
                                 }
                             }
-                            w = null;
-                            cur = null;
                         }
                     } catch (Exception ex) {
-                        log.Error("SetBarRepeatTimes " + ex.ToString());
+                        log.Error("WireMoveUp " + ex.ToString());
                         throw ex;
                     }
                 });
@@ -189,8 +187,6 @@ namespace LightbarSetting.ViewModels
                                     OverviewSelectedWires.Add(Wire[_index + 1]);
                                 }
                             }
-                            w = null;
-                            cur = null;
                         }
                     } catch (Exception ex) {
                         log.Error("WireMoveDown " + ex.ToString());
@@ -248,7 +244,6 @@ namespace LightbarSetting.ViewModels
                                         oLightheadActionSet.LHObjName = strObjName;
                                         oLightheadActionSet.ColorPlayOrder = ColorPlayOrderData[_color];
                                         Wire[_i].LightheadActionSetData = new ObservableCollection<LightheadActionSet> { oLightheadActionSet };
-                                        oLightheadActionSet = null;
                                     }
                                     else
                                     {
@@ -262,7 +257,6 @@ namespace LightbarSetting.ViewModels
                                             oLightheadActionSet.LHObjName = strObjName;
                                             oLightheadActionSet.ColorPlayOrder = ColorPlayOrderData[_color];
                                             Wire[_i].LightheadActionSetData.Add(oLightheadActionSet);
-                                            oLightheadActionSet = null;
                                         }
                                         else
                                         {
@@ -329,7 +323,7 @@ namespace LightbarSetting.ViewModels
                             oColorPlayOrder.SelFlag = true;
                         }
                     } catch (Exception ex) {
-                        log.Error("SetBarRepeatTimes " + ex.ToString());
+                        log.Error("SetColorOrderCmd " + ex.ToString());
                         throw ex;
                     }
                 });
@@ -355,7 +349,7 @@ namespace LightbarSetting.ViewModels
                 {
                     try {
                         Canvas cv = param as Canvas;
-                        cv_Step3 = param as Canvas;
+                        cv_Step3 = cv;
 
                         // When the selection was changed by code, the action labels are not
                         // refreshed. The canvas is still stored for later use.

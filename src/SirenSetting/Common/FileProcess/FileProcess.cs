@@ -27,7 +27,6 @@ namespace SirenSetting.Common.FileProcess
         public void pCall_cmdProcess(string _strArguments, CMD_Arguments _Arguments = CMD_Arguments.c, CMD_Wait _Wait = CMD_Wait.WaitProcess)
         {
             int _WaitTime = 0;
-            string _Result = string.Empty;
             var proc = new Process();
 
             try
