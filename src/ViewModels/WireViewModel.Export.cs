@@ -230,19 +230,19 @@ namespace LightbarSetting.ViewModels
                                     Canvas.SetTop(label2, 200);
                                     canvas.Children.Add(label2);
 
-                                    var cc = "Cable Exit : Right >>>>> ";
-                                    int cc2 = 300;
+                                    var cableExitText = "Cable Exit : Right >>>>> ";
+                                    int cableExitLeft = 300;
                                     // The left-exit text is shorter and starts at 250 instead of
                                     // 300, so its arrows point away from the bar on the left side.
                                     if (ExitCable.Equals(DefaultCable.cable.TheLeft))
                                     {
-                                        cc = "<<<<< Cable Exit : Left ";
-                                        cc2 = 250;
+                                        cableExitText = "<<<<< Cable Exit : Left ";
+                                        cableExitLeft = 250;
                                     }
                                     var labelText = new Label();
-                                    labelText.Content = cc;
+                                    labelText.Content = cableExitText;
                                     labelText.FontSize = 12;
-                                    Canvas.SetLeft(labelText, cc2);
+                                    Canvas.SetLeft(labelText, cableExitLeft);
                                     Canvas.SetTop(labelText, 100);
                                     canvas.Children.Add(labelText);
 
@@ -279,23 +279,23 @@ namespace LightbarSetting.ViewModels
                                 if (chkLightSensor.IsChecked.Value)
                                 {
                                     AddText(doc, "LIGHT SENSOR", "Arial Black", 18, true, true, true, 0, 20);
-                                    string ss = "Disable";
-                                    string s1 = "N/A";
-                                    string s2 = "N/A";
+                                    string sensorState = "Disable";
+                                    string ambientLight = "N/A";
+                                    string delay = "N/A";
                                     // The sensor counts as enabled only when an ambient light is
                                     // selected. In that case SelectedDelay must also be set,
                                     // because its name is read unchecked.
                                     if (SelectedAmbientLight != null)
                                     {
-                                        ss = "Enable";
-                                        s1 = SelectedAmbientLight.AmbientLightName;
-                                        s2 = SelectedDelay.DelayName;
+                                        sensorState = "Enable";
+                                        ambientLight = SelectedAmbientLight.AmbientLightName;
+                                        delay = SelectedDelay.DelayName;
                                     }
-                                    string sss = "";
-                                    sss += $" ▪ Sensor Setting：{ss}\n";
-                                    sss += $" ▪ Ambient Light：{s1}\n";
-                                    sss += $" ▪ Delay：{s2}";
-                                    AddText(doc, $"{sss}", "Arial", 12, false, false, false, 0, 14);
+                                    string text = "";
+                                    text += $" ▪ Sensor Setting：{sensorState}\n";
+                                    text += $" ▪ Ambient Light：{ambientLight}\n";
+                                    text += $" ▪ Delay：{delay}";
+                                    AddText(doc, text, "Arial", 12, false, false, false, 0, 14);
                                 }
 
                                 if (chkDimValue.IsChecked.Value)
@@ -303,16 +303,16 @@ namespace LightbarSetting.ViewModels
 
 
                                     AddText(doc, $"DIM VALUE (HIGH/LOW SETTING)", "Arial Black", 18, true, true, true, 0, 20);
-                                    string sss = "";
+                                    string text = "";
                                     foreach (var w in Wire.OrderBy(o => o.WireSeq))
                                     {
 
-                                        sss += $" ▪ {w.WireColor}{w.WireName}：{w.DimGroupSet.DimGroupValue}\n";
+                                        text += $" ▪ {w.WireColor}{w.WireName}：{w.DimGroupSet.DimGroupValue}\n";
                                     }
 
                                     // 刪除最後的換行符
-                                    sss = sss.Substring(0, sss.Length - 1);
-                                    AddText(doc, $"{sss}", "Arial", 12, false, false, false, 0, 14);
+                                    text = text.Substring(0, text.Length - 1);
+                                    AddText(doc, text, "Arial", 12, false, false, false, 0, 14);
                                 }
 
                                 if (chkPrecedence.IsChecked.Value)
@@ -321,39 +321,39 @@ namespace LightbarSetting.ViewModels
                                     // printed position is the precedence rank.
                                     int intSeq = 1;
                                     AddText(doc, $"PRECEDENCE", "Arial Black", 18, true, true, true, 0, 20);
-                                    string sss = "";
+                                    string text = "";
                                     foreach (var w in Wire.OrderBy(o => o.WireSeq))
                                     {
-                                        sss += $" {intSeq.ToString()}.{w.WireColor}{w.WireName}\n";
+                                        text += $" {intSeq}.{w.WireColor}{w.WireName}\n";
                                         intSeq++;
                                     }
 
                                     // 刪除最後的換行符
-                                    sss = sss.Substring(0, sss.Length - 1);
-                                    AddText(doc, $"{sss}", "Arial", 12, false, false, false, 0, 14);
+                                    text = text.Substring(0, text.Length - 1);
+                                    AddText(doc, text, "Arial", 12, false, false, false, 0, 14);
                                 }
 
                                 if (chkOutput.IsChecked.Value)
                                 {
                                     AddText(doc, $"OUTPUT", "Arial Black", 18, true, true, true, 0, 20);
                                     AddText(doc, $" ▪ BROWN：WARNING MODE SIGNAL", "Arial", 16, false, false, false, 0, 18);
-                                    string sss = "";
+                                    string text = "";
                                     foreach (var w in Wire.OrderBy(o => o.WireSeq))
                                     {
-                                        string ss = "Disable";
+                                        string outputState = "Disable";
                                         // A wire shows as Enable when its WireID is in
                                         // Output1SelectedWires. The comparison uses the ID, not
                                         // the object reference.
                                         if (Output1SelectedWires.FirstOrDefault(o => o.WireID.Equals(w.WireID)) != null)
                                         {
-                                            ss = "Enable";
+                                            outputState = "Enable";
                                         }
-                                        sss += $"  ․{w.WireColor}{w.WireName}：{ss}\n";
+                                        text += $"  ․{w.WireColor}{w.WireName}：{outputState}\n";
                                     }
                                     // This needs at least one wire, for the same reason as the dim
                                     // value section.
-                                    sss = sss.Substring(0, sss.Length - 1);
-                                    AddText(doc, $"{sss}", "Arial", 12, false, false, false, 0, 14);
+                                    text = text.Substring(0, text.Length - 1);
+                                    AddText(doc, text, "Arial", 12, false, false, false, 0, 14);
 
                                     AddText(doc, $" ▪ BROWN - WHITE：CONTROL PANEL SIGNAL INDICATOR", "Arial", 16, false, false, false, 0, 18);
                                     AddText(doc, $"  ․{SelectedOutput2.Output2Name}", "Arial", 12, false, false, false, 0, 14);
@@ -373,7 +373,7 @@ namespace LightbarSetting.ViewModels
                                             // list, even when the expanded view is chosen.
                                             if (!w.WireID.Equals("PS") && w.LightheadActionSetData.Count > 0)
                                             {
-                                                string ss = "";
+                                                string text = "";
                                                 foreach (var wp in w.LightheadActionSetData)
                                                 {
                                                     string actName = "";
@@ -406,10 +406,10 @@ namespace LightbarSetting.ViewModels
                                                         }
                                                     }
 
-                                                    ss += $"  ․{actName}：{actValue}\n";
+                                                    text += $"  ․{actName}：{actValue}\n";
                                                 }
-                                                ss = ss.Substring(0, ss.Length - 1);
-                                                AddText(doc, $"{ss}", "Arial", 10, false, false, false, 0, 12);
+                                                text = text.Substring(0, text.Length - 1);
+                                                AddText(doc, text, "Arial", 10, false, false, false, 0, 12);
                                             }
                                         }
                                     }

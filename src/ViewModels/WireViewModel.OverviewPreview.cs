@@ -48,19 +48,19 @@ namespace LightbarSetting.ViewModels
                 }
                 // WireX and WireY are hex strings; the parsed value goes through ChangeWireSlotNo,
                 // and a negative result skips the VR wire handling below.
-                int intXMin = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireX, 16));
-                int intYMin = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireY, 16));
-                if (intXMin > -1 && intYMin > -1)
+                int intWireX = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireX, 16));
+                int intWireY = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(VWData.WireY, 16));
+                if (intWireX > -1 && intWireY > -1)
                 {
-                    string wX = "W"+intXMin.ToString();
-                    string wY = "W" + intYMin.ToString();
+                    string wX = "W"+intWireX.ToString();
+                    string wY = "W" + intWireY.ToString();
 
-                    Models.Wire ConfigSelectedWireX = Wire
+                    Models.Wire wireX = Wire
                         .Where(o => o.WireID
                             .Equals(wX))
                                 .FirstOrDefault();
 
-                    Models.Wire ConfigSelectedWireY = Wire
+                    Models.Wire wireY = Wire
                         .Where(o => o.WireID
                             .Equals(wY))
                                 .FirstOrDefault();
@@ -75,16 +75,16 @@ namespace LightbarSetting.ViewModels
                     OverviewSelectedWires.Remove(wireVR);
                     // If either wire is absent, the method returns early, and the power total and
                     // preview are not refreshed.
-                    if (ConfigSelectedWireX == null || ConfigSelectedWireX.WireID == null)
+                    if (wireX == null || wireX.WireID == null)
                     {
                         return;
                     }
-                    if (ConfigSelectedWireY == null || ConfigSelectedWireY.WireID == null)
+                    if (wireY == null || wireY.WireID == null)
                     {
                         return;
                     }
-                    if (OverviewSelectedWires.Any(o => o.WireID.Equals(ConfigSelectedWireX.WireID))
-                        && OverviewSelectedWires.Any(o => o.WireID.Equals(ConfigSelectedWireY.WireID)))
+                    if (OverviewSelectedWires.Any(o => o.WireID.Equals(wireX.WireID))
+                        && OverviewSelectedWires.Any(o => o.WireID.Equals(wireY.WireID)))
                     {
                         OverviewSelectedWires.Add(wireVR);
                     }
@@ -200,13 +200,13 @@ namespace LightbarSetting.ViewModels
                     .Where(x => lights.Contains(x.LHType) && x.Visibility.Equals(Visibility.Visible)).Count();
                 int intMaxBtn = cv_Step3.Children.OfType<Button>().Count();
                 SetConfig((intMaxLight + intMaxBtn * 2));
-                string vmWire = "";
-                int vmX = Convert.ToInt32(VWData.WireX, 16);
-                int vmY = Convert.ToInt32(VWData.WireY, 16);
+                string vrWire = "";
+                int vrX = Convert.ToInt32(VWData.WireX, 16);
+                int vrY = Convert.ToInt32(VWData.WireY, 16);
                 switch (SelSeries.SeriesKey)
                 {
                 case SeriesKey.LRDN_FIT_PLUS:
-                    vmWire = "W9";
+                    vrWire = "W9";
                     // For this series, slots 8 to 15 are filled with wires 9 to 16 as their
                     // priority and no pattern.
                     for (int i = 9; i < 17; i++)
@@ -216,31 +216,31 @@ namespace LightbarSetting.ViewModels
                     break;
                 case SeriesKey.Undefined:
                 case SeriesKey.LRDN:
-                    vmWire = "W17";
+                    vrWire = "W17";
                     // For this series, wire numbers 1 to 8 are mirrored before lookup: 1 becomes 8
                     // and 8 becomes 1. Higher numbers pass through unchanged.
-                    if (vmX <= 8)
+                    if (vrX <= 8)
                     {
-                        vmX = 9 - vmX;
+                        vrX = 9 - vrX;
                     }
-                    if (vmY <= 8)
+                    if (vrY <= 8)
                     {
-                        vmY = 9 - vmY;
+                        vrY = 9 - vrY;
                     }
                     
                     break;
                 }
                 // The VR wire and "PS" get the fixed slots 16 and 17. Every other wire takes a
                 // slot from its position in this list.
-                List<Wire> wList = Wire.Where(o => !o.WireID.Equals(vmWire) && !o.WireID.Equals("PS")).ToList();
-                Wire wireVR = Wire.Where(o => o.WireID.Equals(vmWire)).FirstOrDefault();
+                List<Wire> wList = Wire.Where(o => !o.WireID.Equals(vrWire) && !o.WireID.Equals("PS")).ToList();
+                Wire wireVR = Wire.Where(o => o.WireID.Equals(vrWire)).FirstOrDefault();
                 Wire wirePs = Wire.Where(o => o.WireID.Equals("PS")).FirstOrDefault();
                 if (wireVR != null)
                 {
                     // IndexOf gives -1 when the wire is not found, so SetVRWire receives 0 in that
                     // case, or a 1-based position otherwise.
-                    int indexX = wList.IndexOf(Wire.Where(o => o.WireID.Equals("W" + vmX.ToString())).FirstOrDefault());
-                    int indexY = wList.IndexOf(Wire.Where(o => o.WireID.Equals("W" + vmY.ToString())).FirstOrDefault());
+                    int indexX = wList.IndexOf(Wire.Where(o => o.WireID.Equals("W" + vrX.ToString())).FirstOrDefault());
+                    int indexY = wList.IndexOf(Wire.Where(o => o.WireID.Equals("W" + vrY.ToString())).FirstOrDefault());
                     SetVRWire((indexX + 1), (indexY + 1));
                     FlashToEEPRomModel ftem = new FlashToEEPRomModel(wireVR);
                     FlashToEEPRom wireEEPRom = ftem.UIDataTransformEEPRom();

@@ -23,7 +23,7 @@ namespace LightbarSetting.ViewModels
     {
         #region property
 
-        #region Tab費
+        #region Tab
         /// <summary>
         /// 選取Tab Button
         /// </summary>
@@ -92,32 +92,32 @@ namespace LightbarSetting.ViewModels
                                        // example "Front07" gives 7, which is odd. A name that does
                                        // not end in two digits throws, and the catch below only
                                        // logs it.
-                                       var L = Convert.ToInt32(item.Name.Substring(item.Name.Length - 2, 2));
-                                       if (L % 2 != 0) { item.IsChecked = !item.IsChecked; }
+                                       var headNo = Convert.ToInt32(item.Name.Substring(item.Name.Length - 2, 2));
+                                       if (headNo % 2 != 0) { item.IsChecked = !item.IsChecked; }
                                    }
                                    break;
                                case "fronteven":
                                    foreach (var item in listCb.Where(x => x.Name.Contains("Front")
                                    && x.Content.ToString() != "TD" && x.Content.ToString() != "GATSO").ToList())
                                    {
-                                       var L = Convert.ToInt32(item.Name.Substring(item.Name.Length - 2, 2));
-                                       if (L % 2 == 0) { item.IsChecked = !item.IsChecked; }
+                                       var headNo = Convert.ToInt32(item.Name.Substring(item.Name.Length - 2, 2));
+                                       if (headNo % 2 == 0) { item.IsChecked = !item.IsChecked; }
                                    }
                                    break;
                                case "rearodd":
                                    foreach (var item in listCb.Where(x => x.Name.Contains("Rear")
                                   && x.Content.ToString() != "TD" && x.Content.ToString() != "GATSO").ToList())
                                    {
-                                       var L = Convert.ToInt32(item.Name.Substring(item.Name.Length - 2, 2));
-                                       if (L % 2 != 0) { item.IsChecked = !item.IsChecked; }
+                                       var headNo = Convert.ToInt32(item.Name.Substring(item.Name.Length - 2, 2));
+                                       if (headNo % 2 != 0) { item.IsChecked = !item.IsChecked; }
                                    }
                                    break;
                                case "reareven":
                                    foreach (var item in listCb.Where(x => x.Name.Contains("Rear")
                                     && x.Content.ToString() != "TD" && x.Content.ToString() != "GATSO").ToList())
                                    {
-                                       var L = Convert.ToInt32(item.Name.Substring(item.Name.Length - 2, 2));
-                                       if (L % 2 == 0) { item.IsChecked = !item.IsChecked; }
+                                       var headNo = Convert.ToInt32(item.Name.Substring(item.Name.Length - 2, 2));
+                                       if (headNo % 2 == 0) { item.IsChecked = !item.IsChecked; }
                                    }
                                    break;
                                case "Allcorneralley":
@@ -473,31 +473,31 @@ namespace LightbarSetting.ViewModels
             string strSeg = string.Empty;  //D3-D9
             string strSeg2 = string.Empty; //F3-F9
             var listFrontSeg = cv_Step3.Children.OfType<LightCheckBox>().Where(x => x.Name.Contains("Front")).OrderBy(x => x.Name).ToList();
-            int Sloop = 0;
+            int segmentCount = 0;
             foreach (var item in listFrontSeg)
             {
                 // Width is compared as an exact double, so a segment whose layout width differs
                 // even slightly from 60 or 30 adds no letter.
                 if (item.Width == 60) { strSeg += "B"; }
                 else if (item.Width == 30) { strSeg += "C"; }
-                Sloop++;
+                segmentCount++;
                 // Only the first half of the name-sorted front segments is read, so 10 front boxes
                 // give 5 width letters. Width 60 adds "B", width 30 adds "C", and any other width
                 // adds nothing while still counting toward the half.
-                if (Sloop >= listFrontSeg.Count / 2) break;
+                if (segmentCount >= listFrontSeg.Count / 2) break;
             }
             arrPTNCode[3] = strSeg;
 
             var listRearSeg = cv_Step3.Children.OfType<LightCheckBox>().Where(x => x.Name.Contains("Rear")).OrderBy(x => x.Name).ToList();
-            Sloop = 0;
+            segmentCount = 0;
             foreach (var item in listRearSeg)
             {
                 if (item.Width == 60) { strSeg2 += "B"; }
                 else if (item.Width == 30) { strSeg2 += "C"; }
-                Sloop++;
+                segmentCount++;
                 // The rear list follows the same rule as the front list: it stops after Count / 2
                 // boxes, and an odd count rounds down, so 7 boxes give 3 letters.
-                if (Sloop >= listRearSeg.Count / 2) break;
+                if (segmentCount >= listRearSeg.Count / 2) break;
             }
             arrPTNCode[4] = strSeg2;
 

@@ -293,13 +293,13 @@ namespace LightbarSetting.ViewModels
                    // LHDelay; a remainder of exactly 25 rounds down. For example, 130 gives 2
                    // remainder 30, so the result is 150, while 125 gives 2 remainder 25, so the
                    // result is 100.
-                   int iTmp = (iVal % 50);
-                   int iCCC = iVal / 50;
+                   int iRemainder = (iVal % 50);
+                   int iSteps = iVal / 50;
 
-                   if (iTmp > 25)
-                       iCCC++;
+                   if (iRemainder > 25)
+                       iSteps++;
 
-                   iVal = iCCC * 50;
+                   iVal = iSteps * 50;
                    LHDelay = iVal;
 
                    UpdateWireLHDelay(cnv);
@@ -442,15 +442,15 @@ namespace LightbarSetting.ViewModels
             // against the partner and its labels are updated.
             ActionSet.LHObjName = Wire[IdxWire].LightheadActionSetData[IdxActionSet].LHObjName;
             Label lbl = Cnv.Children.OfType<Label>().Where(o => o.Name.Equals(ActionSet.LHObjName)).FirstOrDefault();
-            Label lbltmp = Cnv.Children.OfType<Label>().Where(o => o.Name.Equals(ActionSet.LHObjName.Replace(lblACT, lblCOLOR))).FirstOrDefault();
-            if (lbl == null || lbltmp == null)
+            Label lblColor = Cnv.Children.OfType<Label>().Where(o => o.Name.Equals(ActionSet.LHObjName.Replace(lblACT, lblCOLOR))).FirstOrDefault();
+            if (lbl == null || lblColor == null)
             {
                 return;
             }
             SetLightheadActionSetData(ActionSet, IdxWire);
             // The color label shows the color order name with the strColor prefix and the
             // following space removed.
-            lbltmp.Content = Wire[IdxWire].LightheadActionSetData[IdxActionSet].ColorPlayOrder.ColorOrderName.Replace(strColor + " ", "");
+            lblColor.Content = Wire[IdxWire].LightheadActionSetData[IdxActionSet].ColorPlayOrder.ColorOrderName.Replace(strColor + " ", "");
             lbl.Content = ActionSet.LHFlash.FlashAbbrName;
             lbl.Tag = ActionSet.ActionType;
         }

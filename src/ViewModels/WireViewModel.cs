@@ -459,17 +459,17 @@ namespace LightbarSetting.ViewModels
                 if (VWData != null)
                 {
                     if (ConfigSelectedWireX != null) {
-                        var _Wire_FWx = VLWire.Where(x => x.WireName == ConfigSelectedWireX.WireName).FirstOrDefault();
-                        _Wire_FWx.EnableInInputWires = false;
+                        var wireX = VLWire.Where(x => x.WireName == ConfigSelectedWireX.WireName).FirstOrDefault();
+                        wireX.EnableInInputWires = false;
                         // The wire number is the WireID with "W" removed, for example "W12" gives
                         // 12. It is remapped for the series and written as two uppercase hex
                         // digits, so 12 becomes "0C".
-                        VWData.WireX = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(_Wire_FWx.WireID.Replace("W", ""))).ToString("X2");
+                        VWData.WireX = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(wireX.WireID.Replace("W", ""))).ToString("X2");
                     }
                     if (ConfigSelectedWireY != null) {
-                        var _Wire_BWx = VLWire.Where(x => x.WireName == ConfigSelectedWireY.WireName).FirstOrDefault();
-                        _Wire_BWx.EnableInInputWires = false;
-                        VWData.WireY = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(_Wire_BWx.WireID.Replace("W", ""))).ToString("X2");
+                        var wireY = VLWire.Where(x => x.WireName == ConfigSelectedWireY.WireName).FirstOrDefault();
+                        wireY.EnableInInputWires = false;
+                        VWData.WireY = ChangeWireSlotNo(SelSeries.SeriesKey, Convert.ToInt32(wireY.WireID.Replace("W", ""))).ToString("X2");
                     }
                     // IsEnable is "01" only when both X and Y have a value, otherwise "00".
                     if ((VWData.WireX != null) && (VWData.WireY != null))
