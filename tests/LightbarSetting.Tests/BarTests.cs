@@ -13,8 +13,9 @@ using Xunit;
 namespace LightbarSetting.Tests
 {
     /// <summary>
-    /// J17-J19 through the stand-in bar (stubs/LightbarDevice/lightbar.py) on a pty. Under Mono the
-    /// tests run with LD_PRELOAD=ptymodem.so (README.md), as Mono's SerialPort sets modem lines.
+    /// Connection, burn and import through the stand-in bar (stubs/LightbarDevice/lightbar.py) on a
+    /// pty. Under Mono the tests run with LD_PRELOAD=ptymodem.so (README.md), as Mono's SerialPort
+    /// sets modem lines.
     /// ColorPlayOrderModel reads the static CommonModel.CustomVer, hence the collection.
     /// </summary>
     [Collection("CommonModel")]

@@ -6,7 +6,7 @@ using Xunit;
 namespace LightbarSetting.Tests
 {
     /// <summary>
-    /// J8: colour order names under the Velvezo build. CommonModel.CustomVer is static, so tests
+    /// Colour order names under the Velvezo build. CommonModel.CustomVer is static, so tests
     /// that set it share one collection and do not run in parallel.
     /// </summary>
     [Collection("CommonModel")]

@@ -7,7 +7,7 @@ using Xunit;
 namespace LightbarSetting.Tests
 {
     /// <summary>
-    /// J1: the build and release read from Config.ini at start.
+    /// The build and release read from Config.ini at start.
     /// </summary>
     [Collection("CommonModel")]
     public class CommonModelTests

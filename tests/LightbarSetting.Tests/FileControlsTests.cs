@@ -5,7 +5,7 @@ using Xunit;
 namespace LightbarSetting.Tests
 {
     /// <summary>
-    /// J1/J17: settings read from Config.ini.
+    /// Settings read from Config.ini.
     /// </summary>
     public class FileControlsTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace LightbarSetting.Tests
 {
     /// <summary>
-    /// J20: the firmware button runs the flasher through cmd and shows its lines. cmd.exe is not on
+    /// The firmware button runs the flasher through cmd and shows its lines. cmd.exe is not on
     /// Linux, so a shell script of that name stands in for it: /c runs the command, /k runs it and
     /// then reads more commands from its input until that ends.
     /// </summary>

@@ -5,7 +5,7 @@ using Xunit;
 namespace LightbarSetting.Tests
 {
     /// <summary>
-    /// J18: the burn data of a wire, built from its heads.
+    /// The burn data of a wire, built from its heads.
     /// </summary>
     public class FlashToEEPRomModelTests
     {

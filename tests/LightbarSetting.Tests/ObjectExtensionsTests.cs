@@ -7,7 +7,7 @@ namespace LightbarSetting.Tests
     public class ObjectExtensionsTests
     {
         /// <summary>
-        /// J7: each ticked head stores its own copy of the action set the head commands build.
+        /// Each ticked head stores its own copy of the action set the head commands build.
         /// </summary>
         [Fact]
         public void DeepClone_CopiesHeadActionSetApart()

@@ -5,7 +5,7 @@ using Xunit;
 namespace LightbarSetting.Tests
 {
     /// <summary>
-    /// J4: Step01 offers the series, each with its lengths and types.
+    /// Step01 offers the series, each with its lengths and types.
     /// </summary>
     [Collection("CommonModel")]
     public class SeriesModelTests

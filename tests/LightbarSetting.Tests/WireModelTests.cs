@@ -5,7 +5,7 @@ using Xunit;
 namespace LightbarSetting.Tests
 {
     /// <summary>
-    /// J5: the wires of the chosen bar.
+    /// The wires of the chosen bar.
     /// </summary>
     public class WireModelTests
     {
