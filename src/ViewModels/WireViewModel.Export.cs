@@ -135,8 +135,7 @@ namespace LightbarSetting.ViewModels
                             System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
                             {
                                 var appWord = new Microsoft.Office.Interop.Word.Application();
-                                var wordDocument = appWord.Documents;
-                                var doc = wordDocument.Add(); // Create a new Word document
+                                var doc = appWord.Documents.Add(); // Create a new Word document
                                 var ps = doc.PageSetup;
 
                                 // 设置页边距
@@ -167,10 +166,8 @@ namespace LightbarSetting.ViewModels
                                         target.Content = "SPEAKER";
                                         target.Background = item.Background;
                                         target.Style = item.Style;
-                                        double var_left = Canvas.GetLeft(item);
-                                        Canvas.SetLeft(target, var_left);
-                                        double var_top = Canvas.GetTop(item);
-                                        Canvas.SetTop(target, var_top);
+                                        Canvas.SetLeft(target, Canvas.GetLeft(item));
+                                        Canvas.SetTop(target, Canvas.GetTop(item));
                                         canvas.Children.Add(target);
                                     }
 
@@ -181,14 +178,12 @@ namespace LightbarSetting.ViewModels
                                         target.Foreground = item.Foreground;
                                         target.Background = item.Background;
                                         target.Style = item.Style;
-                                        double var_left = Canvas.GetLeft(item);
-                                        Canvas.SetLeft(target, var_left);
-                                        double var_top = Canvas.GetTop(item);
-                                        Canvas.SetTop(target, var_top);
+                                        Canvas.SetLeft(target, Canvas.GetLeft(item));
+                                        Canvas.SetTop(target, Canvas.GetTop(item));
                                         canvas.Children.Add(target);
                                     }
 
-                                    int var_side = 0;
+                                    int labelLeft = 0;
 
                                     // This is the left offset of the Front and Rear labels, which
                                     // shrinks as the bar length grows: from 100 for L42 down to 5
@@ -196,37 +191,37 @@ namespace LightbarSetting.ViewModels
                                     switch (SelLength.LengthID)
                                     {
                                         case "L42":
-                                            var_side = 100;
+                                            labelLeft = 100;
                                             break;
                                         case "L48":
-                                            var_side = 90;
+                                            labelLeft = 90;
                                             break;
                                         case "L54":
-                                            var_side = 60;
+                                            labelLeft = 60;
                                             break;
                                         case "L60":
-                                            var_side = 45;
+                                            labelLeft = 45;
                                             break;
                                         case "L66":
-                                            var_side = 15;
+                                            labelLeft = 15;
                                             break;
                                         case "L72":
                                         default:
-                                            var_side = 5;
+                                            labelLeft = 5;
                                             break;
                                     }
 
                                     var label = new Label();
                                     label.Content = "Front";
                                     label.FontSize = 12;
-                                    Canvas.SetLeft(label, var_side);
+                                    Canvas.SetLeft(label, labelLeft);
                                     Canvas.SetTop(label, 5);
                                     canvas.Children.Add(label);
 
                                     var label2 = new Label();
                                     label2.Content = "Rear";
                                     label2.FontSize = 12;
-                                    Canvas.SetLeft(label2, var_side);
+                                    Canvas.SetLeft(label2, labelLeft);
                                     Canvas.SetTop(label2, 200);
                                     canvas.Children.Add(label2);
 
@@ -470,8 +465,7 @@ namespace LightbarSetting.ViewModels
         private void AddImage(Document doc, string imagePath)
         {
             var paragraph = doc.Paragraphs.Add().Range;
-            var inlineShapes = paragraph.InlineShapes;
-            inlineShapes.AddPicture(imagePath);
+            paragraph.InlineShapes.AddPicture(imagePath);
             // The picture is centred with 10 points of space after it, keeping it apart from the
             // next heading.
             paragraph.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;

@@ -242,8 +242,7 @@ namespace LightbarSetting.ViewModels
                     int indexX = wList.IndexOf(Wire.Where(o => o.WireID.Equals("W" + vrX.ToString())).FirstOrDefault());
                     int indexY = wList.IndexOf(Wire.Where(o => o.WireID.Equals("W" + vrY.ToString())).FirstOrDefault());
                     SetVRWire((indexX + 1), (indexY + 1));
-                    FlashToEEPRomModel ftem = new FlashToEEPRomModel(wireVR);
-                    FlashToEEPRom wireEEPRom = ftem.UIDataTransformEEPRom();
+                    FlashToEEPRom wireEEPRom = new FlashToEEPRomModel(wireVR).UIDataTransformEEPRom();
                     // Priority is 1-based in the EEPROM model and 0-based for SetWire. For
                     // example, priority 1 becomes 0.
                     int pri = wireEEPRom.Priority - 1;
@@ -253,8 +252,7 @@ namespace LightbarSetting.ViewModels
 
                 if (wirePs != null)
                 {
-                    FlashToEEPRomModel ftem = new FlashToEEPRomModel(wirePs);
-                    FlashToEEPRom wireEEPRom = ftem.UIDataTransformEEPRom();
+                    FlashToEEPRom wireEEPRom = new FlashToEEPRomModel(wirePs).UIDataTransformEEPRom();
                     // Trigger is 1 when this wire is selected in the overview and 0 otherwise.
                     wireEEPRom.Trigger = Convert.ToInt32(OverviewSelectedWires.Any(o => o.WireID.Equals(wireEEPRom.WireID)));
                     int pri = wireEEPRom.Priority - 1;
@@ -265,8 +263,7 @@ namespace LightbarSetting.ViewModels
                 // index above was computed from the same list.
                 for (int i = 0; i < wList.Count; i++)
                 {
-                    FlashToEEPRomModel ftem = new FlashToEEPRomModel(wList[i]);
-                    FlashToEEPRom wireEEPRom = ftem.UIDataTransformEEPRom();
+                    FlashToEEPRom wireEEPRom = new FlashToEEPRomModel(wList[i]).UIDataTransformEEPRom();
                     wireEEPRom.Trigger = Convert.ToInt32(OverviewSelectedWires.Any(o => o.WireID.Equals(wireEEPRom.WireID)));
                     int pri = wireEEPRom.Priority - 1;
                     SetWire(i, wireEEPRom.TAPattern, wireEEPRom.BarPattern, pri, wireEEPRom.TANum, wireEEPRom.Dim, wireEEPRom.Trigger);

@@ -118,10 +118,10 @@ namespace LightbarSetting.ViewModels
                         if ((PrecedenceSelectedWire != null) && (PrecedenceSelectedWire.WireSeq > 1)) {
                             Wire w = PrecedenceSelectedWire;
                             Wire cur = ConfigSelectedWire;
-                            string GetWireID = w.WireID;
-                            int _index = Wire.IndexOf(Wire.Where(X => X.WireID == GetWireID).FirstOrDefault());
-                            int _indexOutput1 = Output1SelectedWires.IndexOf(Output1SelectedWires.Where(X => X.WireID == GetWireID).FirstOrDefault());
-                            int _indexOverview = OverviewSelectedWires.IndexOf(OverviewSelectedWires.Where(X => X.WireID == GetWireID).FirstOrDefault());
+                            string wireID = w.WireID;
+                            int _index = Wire.IndexOf(Wire.Where(X => X.WireID == wireID).FirstOrDefault());
+                            int _indexOutput1 = Output1SelectedWires.IndexOf(Output1SelectedWires.Where(X => X.WireID == wireID).FirstOrDefault());
+                            int _indexOverview = OverviewSelectedWires.IndexOf(OverviewSelectedWires.Where(X => X.WireID == wireID).FirstOrDefault());
                             if (_index > -1) {
                                 w = Wire[_index];
                                 Wire.RemoveAt(_index);
@@ -133,7 +133,7 @@ namespace LightbarSetting.ViewModels
                                 Wire[_index].WireSeq = _index + 1;
                                 Wire[_index - 1].WireSeq = _index;
 
-                                if (cur.WireID == GetWireID) {
+                                if (cur.WireID == wireID) {
                                     ConfigSelectedWire = Wire[_index - 1];
                                 }
                                 // The moved wire is added again if it was selected in these lists
@@ -166,10 +166,10 @@ namespace LightbarSetting.ViewModels
                         if ((PrecedenceSelectedWire != null) && (PrecedenceSelectedWire.WireSeq < Wire.Count)) {
                             Wire w = PrecedenceSelectedWire;
                             Wire cur = ConfigSelectedWire;
-                            string GetWireID = w.WireID;
-                            int _index = Wire.IndexOf(Wire.Where(X => X.WireID == GetWireID).FirstOrDefault());
-                            int _indexOutput1 = Output1SelectedWires.IndexOf(Output1SelectedWires.Where(X => X.WireID == GetWireID).FirstOrDefault());
-                            int _indexOverview = OverviewSelectedWires.IndexOf(OverviewSelectedWires.Where(X => X.WireID == GetWireID).FirstOrDefault());
+                            string wireID = w.WireID;
+                            int _index = Wire.IndexOf(Wire.Where(X => X.WireID == wireID).FirstOrDefault());
+                            int _indexOutput1 = Output1SelectedWires.IndexOf(Output1SelectedWires.Where(X => X.WireID == wireID).FirstOrDefault());
+                            int _indexOverview = OverviewSelectedWires.IndexOf(OverviewSelectedWires.Where(X => X.WireID == wireID).FirstOrDefault());
                             if (_index > -1) {
                                 Wire.RemoveAt(_index);
                                 Wire.Insert(_index + 1, w);
@@ -177,7 +177,7 @@ namespace LightbarSetting.ViewModels
                                 Wire[_index].WireSeq = _index + 1;
                                 Wire[_index + 1].WireSeq = _index + 2;
 
-                                if (cur.WireID == GetWireID) {
+                                if (cur.WireID == wireID) {
                                     ConfigSelectedWire = Wire[_index + 1];
                                 }
                                 if (_indexOutput1 > -1) {
