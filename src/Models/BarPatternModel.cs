@@ -613,7 +613,7 @@ namespace LightbarSetting.Models
         }
         #endregion BarPattern
 
-        #region HaxPattern
+        #region HexPattern
 
         /// <summary>
         /// Every BarFlash used in InitBarPatternData needs an entry here. Two comma-separated values
@@ -689,12 +689,12 @@ namespace LightbarSetting.Models
         private void InitBarLRFlashHex()
         {
             BarLRFlashHex = new List<string>();
-            // Only entries whose enum value is 14 or less are taken here, so the LeftRight
-            // patterns must keep values 0 to 14 and stay first in the enum. Because Dictionary
+            // Only entries up to LeftRightTripleHL, the last LeftRight pattern, are taken here, so
+            // the LeftRight patterns must stay first in the enum. Because Dictionary
             // enumeration order follows insertion when nothing is removed, the hex list follows
             // the order of InitDictionary. For example, "211,212" gives "D3" and "D4", and "21,22"
             // gives "15" and "16".
-            List<string> Temp = BarFlashValue.Where(x => (int)(x.Key) <= 14).Select(x => x.Value.TempPattern).ToList();
+            List<string> Temp = BarFlashValue.Where(x => x.Key <= BarFlash.LeftRightTripleHL).Select(x => x.Value.TempPattern).ToList();
             foreach (string s in Temp)
             {
                 string[] Temp_String = s.Split(',');
@@ -711,7 +711,7 @@ namespace LightbarSetting.Models
 
 
 
-        #endregion HaxPattern
+        #endregion HexPattern
 
 
     }
