@@ -203,13 +203,13 @@ namespace LightbarSetting.ViewModels
                 return new RelayCommand((param) =>
                 {
                     try {
-                        string RecordColorOrder = string.Empty;
+                        string strColorOrder = string.Empty;
                         // The parameter must be an object array holding the canvas and then the
                         // radio button. The radio button's content is the colour play order name.
                         object[] array = (object[])param;
                         Canvas cv = (Canvas)array[0];
                         RadioButton rdo = (RadioButton)array[1];
-                        RecordColorOrder = rdo.Content.ToString();
+                        strColorOrder = rdo.Content.ToString();
 
                         if (cv == null)
                             return;
@@ -317,7 +317,7 @@ namespace LightbarSetting.ViewModels
                         // All colour option flags are cleared first, then only the chosen order is
                         // marked.
                         CleanColorOrderOption();
-                        var oColorPlayOrder = ColorPlayOrderData.Where(x => x.ColorOrderName == RecordColorOrder).FirstOrDefault();
+                        var oColorPlayOrder = ColorPlayOrderData.Where(x => x.ColorOrderName == strColorOrder).FirstOrDefault();
                         if (oColorPlayOrder != null)
                         {
                             oColorPlayOrder.SelFlag = true;
